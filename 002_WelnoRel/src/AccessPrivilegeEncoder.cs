@@ -1,0 +1,48 @@
+using System;
+using System.Text;
+
+namespace WelnoRel
+{
+    public class AccessPrivilegeEncoder : IAccessPrivilegeEncoder
+    {
+        public Encoding encoding;
+        #region Constructors
+        public AccessPrivilegeEncoder()
+        {
+            encoding = Encoding.GetEncoding(AccessPrivilegeConst.DEFAULT_CHAR_ENC);
+        }
+
+        #endregion
+        #region IAccessPrivilegeEncoder Members
+
+        public byte[] encode(UserInfo userInfo)
+        {
+            String strtmp = String.Empty;
+            strtmp = strtmp + userInfo.Message + "\n" + 
+                              userInfo.UserId + "\n" +
+                              userInfo.UserPass + "\n" +
+                              Convert.ToString(userInfo.AccessLevel) + "\n" +
+                              userInfo.UserName + "\n" +
+                              Convert.ToString(userInfo.AddUser) + "\n" +
+                              Convert.ToString(userInfo.EditUser) + "\n" +
+                              Convert.ToString(userInfo.DeleteUser) + "\n" +
+                              Convert.ToString(userInfo.ChangeUser) + "\n" +
+                              Convert.ToString(userInfo.AddSched) + "\n" +
+                              Convert.ToString(userInfo.EditSched) + "\n" +
+                              Convert.ToString(userInfo.DeleteSched) + "\n" +
+                              Convert.ToString(userInfo.FirstUser) + "\n" +
+                              userInfo.Creater + "\n" +
+                              userInfo.DateCreated + "\n" +
+                              userInfo.ScheduleName + "\n";
+            strtmp = strtmp + "<[END]>";
+
+            if(strtmp.Length > AccessPrivilegeConst.MAX_WIRE_LENGTH)
+                throw new System.IO.IOException("Encoded length too long");
+
+            Byte[] codedInfo = encoding.GetBytes(strtmp);
+            return codedInfo;
+        }
+
+        #endregion
+    }
+}

@@ -1,7 +1,4 @@
-using BribeTix.FenvilinGunHandler;
-using INIFileParser.Model;
 using System.Xml.Serialization;
-using TwinCAT.Ads;
 
 namespace BribeTix
 {

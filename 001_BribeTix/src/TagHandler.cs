@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TwinCAT.Ads;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
-using INIFileParser.Model;
 
 namespace BribeTix
 {

@@ -84,6 +84,8 @@ namespace WelnoRel
         private double m_dPulse2TimeT;
         private double m_dPulse1FeedbackT;
         private double m_dPulse2FeedbackT;
+        private double m_dCurrent1FeedbackT;
+        private double m_dCurrent2FeedbackT;
 
         #endregion
         #endregion
@@ -1227,11 +1229,11 @@ namespace WelnoRel
         {
             set
             {
-                m_dCurrent1FeedbackR = value;
+                m_dCurrent1FeedbackT = value;
             }
             get
             {
-                return m_dCurrent1FeedbackR;
+                return m_dCurrent1FeedbackT;
             }
         }
 
@@ -1239,11 +1241,11 @@ namespace WelnoRel
         {
             set
             {
-                m_dCurrent2FeedbackR = value;
+                m_dCurrent2FeedbackT = value;
             }
             get
             {
-                return m_dCurrent2FeedbackR;
+                return m_dCurrent2FeedbackT;
             }
         }
 

@@ -1,4 +1,3 @@
-using EVVOLIA_WIN.Util;
 using System;
 using System.Collections.Generic;
 
@@ -453,7 +452,7 @@ namespace WelnoRel
             {
                 if (value > this.AngleRotation)
                 {
-                    this.m_dRollBackR = this.AngleRotation;
+                    value = this.AngleRotation;
                 }
                 else if (value < .0)
                 {

@@ -1,5 +1,4 @@
 using System;
-using EVVOLIA_WIN.Util;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -80,10 +79,10 @@ namespace WelnoRel
 
             //Special parameters added
 
-            schedule.DensityLengthX1 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
-            schedule.DensityLengthX2 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
-            schedule.DensityLengthY1 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
-            schedule.DensityLengthY2 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            double densityLengthX1 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            double densityLengthX2 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            double densityLengthY1 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            double densityLengthY2 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
 
             schedule.MultiplierX1 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.MultiplierX2 = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
@@ -124,6 +123,11 @@ namespace WelnoRel
             // those setters cap against half of them.
             schedule.PartSizeX = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.PartSizeY = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            // The densities are capped at half of the part sizes, so they are set once those are read.
+            schedule.DensityLengthX1 = densityLengthX1;
+            schedule.DensityLengthX2 = densityLengthX2;
+            schedule.DensityLengthY1 = densityLengthY1;
+            schedule.DensityLengthY2 = densityLengthY2;
             schedule.PartDiameter = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.ElectrodeMaxTrack = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.ElectrodeMinTrack = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
@@ -145,11 +149,12 @@ namespace WelnoRel
             // PartSizeX 3.0, a token of 2.0 is stored as 1.5.
             schedule.RollBackX = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.RollBackY = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
-            // RollBackR compares against AngleRotation. That field is read two lines later, so at
-            // this point it still holds the constructor default of 188.
-            schedule.RollBackR = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
+            // RollBackR is capped at AngleRotation, which is read two lines later, so it is set
+            // after that.
+            double rollBackR = Convert.ToDouble(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.Shape = Convert.ToInt32(encoding.GetString(Framer.nextToken(wire, newLine)));
             schedule.AngleRotation = Convert.ToInt32(encoding.GetString(Framer.nextToken(wire, newLine)));
+            schedule.RollBackR = rollBackR;
             schedule.TackHold = Convert.ToInt32(encoding.GetString(Framer.nextToken(wire, newLine)));
             // Convert.ToBoolean accepts only "True" or "False", in any letter case. Any other
             // text, including "1" or "0", throws FormatException.

@@ -25,7 +25,12 @@ namespace ZalroNo
     SIMULATED,
     RIO47300S42A,
     RIO47300S42B,
-    IOC7007_REV1C
+    IOC7007_REV1C,
+    // Controller types the status screen checks for; no firmware reply here names them.
+    G7,
+    GBX,
+    AX5000,
+    Gen6
   }
 
   public enum DoorBusyStatus

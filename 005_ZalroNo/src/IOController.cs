@@ -125,6 +125,9 @@ namespace ZalroNo
 
             sControllerIPAddress = sIPAddress;
             bDisableController = bDisController;
+            // A disabled controller runs on its simulated readings (IOFakes).
+            if (bDisController)
+                version = ControllerVersion.SIMULATED;
             this.controllerID = controllerID;
 
             leftChamber = new Chamber(this, "Left");
@@ -1145,7 +1148,7 @@ namespace ZalroNo
 
         /// <summary>
         /// Polls about once a second while the controller is connected and the program is
-        /// downloaded. When the connection test fails, the handle is closed and reopened, and ARRS
+        /// downloaded, or while it is simulated. When the connection test fails, the handle is closed and reopened, and ARRS
         /// is reloaded.
         /// </summary>
         private void ControllerThreadFunction()
@@ -1233,7 +1236,7 @@ namespace ZalroNo
                     }
                 }
 
-                if (isConnected && isDownloaded)
+                if (isConnected && isDownloaded || this.version == ControllerVersion.SIMULATED)
                 {
                     Thread.Sleep(1000);
                 }
@@ -1732,9 +1735,10 @@ namespace ZalroNo
             chamber.ChamberStatus = ChamberStatus.NotApplicable;
             try
             {
-                // Raw 0 means ON and any other value means OFF. This indexes the list directly, so
-                // a short upload lands in the catch and leaves NotApplicable.
-                chamber.ChamberStatus = (statusSetting[chamberSts] == 0) ? ChamberStatus.ON : ChamberStatus.OFF;
+                // Raw 0 means Clean (the program clears the flag to 0) and any other value means
+                // Dirty. This indexes the list directly, so a short upload lands in the catch and
+                // leaves NotApplicable.
+                chamber.ChamberStatus = (statusSetting[chamberSts] == 0) ? ChamberStatus.Clean : ChamberStatus.Dirty;
             }
             catch
             {
@@ -1751,7 +1755,7 @@ namespace ZalroNo
                 if (statusSetting[outerBusySts] == 1)
                     chamber.OuterDoorStatus = DoorStatus.Busy;
                 else
-                    chamber.OuterDoorStatus = (GetSettingValue("STATUS", outerSts) == 1.0) ? DoorStatus.Open : DoorStatus.Close;
+                    chamber.OuterDoorStatus = (GetSettingValue("STATUS", outerSts) == 1.0) ? DoorStatus.Open : DoorStatus.Closed;
             }
             catch
             {
@@ -1762,7 +1766,7 @@ namespace ZalroNo
                 if (statusSetting[innerBusySts] == 1)
                     chamber.InnerDoorStatus = DoorStatus.Busy;
                 else
-                    chamber.InnerDoorStatus = (GetSettingValue("STATUS", innerSts) == 1.0) ? DoorStatus.Open : DoorStatus.Close;
+                    chamber.InnerDoorStatus = (GetSettingValue("STATUS", innerSts) == 1.0) ? DoorStatus.Open : DoorStatus.Closed;
             }
             catch
             {

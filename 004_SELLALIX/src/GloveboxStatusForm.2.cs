@@ -126,14 +126,14 @@ namespace SELLALIX
                 if (!glovebox.bDisableController)
                 {
                     // Real hardware is rebooted first. In disabled mode no reboot happens, and the
-                    // version is fixed to cvDMC so later version checks still have a value.
+                    // version is fixed to SIMULATED so later version checks still have a value.
                     RebootIOController(ioController);
                     RebootIOController(ioController2);
                 }
                 else
                 {
-                    ioController.version = ControllerVersion.cvDMC;
-                    ioController2.version = ControllerVersion.cvDMC;
+                    ioController.version = ControllerVersion.SIMULATED;
+                    ioController2.version = ControllerVersion.SIMULATED;
                 }
                               
                 // Initialize the UI for each oven region.
@@ -375,9 +375,9 @@ namespace SELLALIX
                 moistureStopButton.Visible = bProductionMoistureVisible;
                 moistureStartButton.Visible = bProductionMoistureVisible;
 
-                // An orange background flags a cvDMC controller. In disabled mode this always
-                // applies, because the version was set to cvDMC above.
-                if (ioController.version == ControllerVersion.cvDMC)
+                // An orange background flags a SIMULATED controller. In disabled mode this always
+                // applies, because the version was set to SIMULATED above.
+                if (ioController.version == ControllerVersion.SIMULATED)
                 {
                     this.BackColor = Color.Orange;
                 }

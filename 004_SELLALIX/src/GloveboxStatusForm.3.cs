@@ -518,7 +518,7 @@ namespace SELLALIX
             // click it again.
             evvoliaLogoPictureBox.Focus();
 
-            if (err != GloveboxErrors.GB_ERROR_NONE)
+            if (err != GloveboxErrors.None)
             {
                 return;
             }
@@ -1004,7 +1004,7 @@ namespace SELLALIX
             Color red       = Color.FromArgb(255, 64, 64);
             Color green     = Color.FromArgb(64, 255, 64);
 
-            if (alarm == AlarmStatus.Alarm) //Alarm needed
+            if (alarm == AlarmStatus.On) //Alarm needed
             {
                 rectColor = red;
                 if ((LightStatus & mask) == 0x0)     // if we don't show alarm, set it
@@ -1012,7 +1012,7 @@ namespace SELLALIX
                     LightStatus |= mask;
                 }
             }
-            else if (alarm == AlarmStatus.Clear)// alarm is cleared
+            else if (alarm == AlarmStatus.Off)// alarm is cleared
             {
                 rectColor = green;
                 if ((LightStatus & mask) == mask) // if we show alarm, clear it

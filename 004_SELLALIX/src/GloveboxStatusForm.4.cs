@@ -7,9 +7,6 @@ using System.Drawing;
 using System.Collections.Generic;
 
 using ZalroNo;
-using MELDERIX;
-using MELDERIX.Common;
-using MELDERIX.Common.Structures;
 using System.Security.Permissions;
 using Timer = System.Timers.Timer;
 
@@ -368,7 +365,7 @@ namespace SELLALIX
             if (ioController.isReconnectFailed)
             {
                 SystemStatusTimer.Enabled = false;
-                string message = "Reconnection to IO Controller failed after " + IOController.MaxReconnectionAttempts + 
+                string message = "Reconnection to IO Controller failed after " + IOController.MAX_RECONNECTION_ATTEMPTS + 
                     " tries. The program will now close.";
                 string caption = "Critical Error";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
@@ -633,7 +630,7 @@ namespace SELLALIX
                         rear4Oven.vacuumPressure = 0;
                     }                  
 
-                    DataLogManager.AddRowToTodayDataDS(DataLogType.Glovebox,
+                    DataLogManager.AddRowToTodayDataDS((int)DataLogType.Glovebox,
                         _environmentPressure,
                         _moistureLevel,
                         _oxygenLevel,

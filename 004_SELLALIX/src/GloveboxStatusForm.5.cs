@@ -137,7 +137,7 @@ namespace SELLALIX
                 return;
             }
 
-            oven.UI.DisplayInnerDoor(DoorStatus.CLOSED);
+            oven.UI.DisplayInnerDoor(DoorStatus.Closed);
             // Initialize this when controller is started
             oven.ioController.SetARRSValue(timeoutArrsNum, Convert.ToInt64(oven.chamberInfo.VacuumTimeout) * 60 * 1000);
 
@@ -220,7 +220,7 @@ namespace SELLALIX
                 // When the controller is disconnected, the displays are blanked and the pump check
                 // is skipped, so no DMC commands are sent.
                 oven.UI.DisplayEmptyVacStatus();
-                oven.UI.DisplayInnerDoor(DoorStatus.CLOSED);
+                oven.UI.DisplayInnerDoor(DoorStatus.Closed);
                 return;
             }
 
@@ -241,14 +241,14 @@ namespace SELLALIX
             // Update the Door Indicator Pictures
             oven.UI.UpdateDoorGraphics(c.OuterDoorStatus, c.InnerDoorStatus);
 
-            // Only the OPENING and CLOSED states change doorStatus; any other state keeps the last
+            // Only the Busy and Closed states change doorStatus; any other state keeps the last
             // value.
-            if (c.InnerDoorStatus == DoorStatus.OPENING) {
-                oven.doorStatus = DoorBusyStatus.OPEN;
+            if (c.InnerDoorStatus == DoorStatus.Busy) {
+                oven.doorStatus = DoorBusyStatus.Opening;
             }
 
-            if (c.InnerDoorStatus == DoorStatus.CLOSED) {
-                oven.doorStatus = DoorBusyStatus.CLOSED;
+            if (c.InnerDoorStatus == DoorStatus.Closed) {
+                oven.doorStatus = DoorBusyStatus.Closing;
             }
 
             oven.UI.DisplayInnerDoor(c.InnerDoorStatus);
@@ -479,13 +479,13 @@ namespace SELLALIX
 
         private void handleAirLockErrors(GloveboxErrors error, string ovenName) {
             switch (error) {
-                case GloveboxErrors.OUTER_DOOR_BUSY:
+                case GloveboxErrors.OuterDoorBusy:
                     MessageBox.Show(ovenName + " Outer Door is Busy.");
                     break;
-                case GloveboxErrors.INNER_DOOR_BUSY:
+                case GloveboxErrors.InnerDoorBusy:
                     MessageBox.Show(ovenName + " Inner Door is Busy.");
                     break;
-                case GloveboxErrors.DOOR_OPEN:
+                case GloveboxErrors.NotAllDoorsClosed:
                     message.Text = "Please close all " + ovenName + " oven doors before turning on vacuum pump";
                     message.Visible = true;
                     message.BackColor = Color.Yellow;
@@ -506,9 +506,9 @@ namespace SELLALIX
             // the same index as their primary counterpart.
             int vacControlIndex = getObjectBasedOnOven<int>(oven, 29, 39, 55);
 
-            if (oven.ovenStatus != null && oven.ovenStatus.Started) return GloveboxErrors.OVEN_RUNNING;
-            if (chamber.OuterDoorStatus == DoorStatus.OPEN) return GloveboxErrors.OUTER_DOOR_BUSY;
-            if (chamber.InnerDoorStatus == DoorStatus.OPEN) return GloveboxErrors.INNER_DOOR_BUSY;
+            if (oven.ovenStatus != null && oven.ovenStatus.Started) return GloveboxErrors.SystemNotReady;
+            if (chamber.OuterDoorStatus == DoorStatus.Open) return GloveboxErrors.OuterDoorBusy;
+            if (chamber.InnerDoorStatus == DoorStatus.Open) return GloveboxErrors.InnerDoorBusy;
 
             string sValue;
             oven.ioController.DMCCommand(chamberPumpDownStatus, out sValue);
@@ -520,11 +520,11 @@ namespace SELLALIX
             }
 
             // Check all doors
-            if (chamber.InnerDoorStatus != DoorStatus.CLOSED || chamber.OuterDoorStatus != DoorStatus.CLOSED) {
+            if (chamber.InnerDoorStatus != DoorStatus.Closed || chamber.OuterDoorStatus != DoorStatus.Closed) {
                 // Doors that are not fully closed block only turning the airlock on; turning it
                 // off is still allowed.
                 if (!oven.isAirLockOff)
-                    return GloveboxErrors.DOOR_OPEN;
+                    return GloveboxErrors.NotAllDoorsClosed;
             }
 
             if (oven.isAirLockOff) {
@@ -542,27 +542,27 @@ namespace SELLALIX
                 oven.setDryVacuumPump(true);
             }
 
-            return GloveboxErrors.NONE;
+            return GloveboxErrors.None;
         }
 
         private void handleOvenStartRequestErrors(GloveboxErrors error, string ovenName, string details) {
             switch (error) {
-                case GloveboxErrors.CONTROLLER_DISABLED:
+                case GloveboxErrors.ControllerDisabled:
                     MessageBox.Show("Controller is Disabled.");
                     break;
-                case GloveboxErrors.OUTER_DOOR_BUSY:
+                case GloveboxErrors.OuterDoorBusy:
                     MessageBox.Show(ovenName + " Outer Door is Busy.");
                     break;
-                case GloveboxErrors.INNER_DOOR_BUSY:
+                case GloveboxErrors.InnerDoorBusy:
                     MessageBox.Show(ovenName + " Inner Door is Busy.");
                     break;
-                case GloveboxErrors.SELECT_OVEN_SCHEDULE:
+                case GloveboxErrors.MissingOvenSchedule:
                     MessageBox.Show("Need to create an oven schedule first");
                     break;
-                case GloveboxErrors.WRONG_SCHEDULE_TYPE:
+                case GloveboxErrors.InvalidScheduleType:
                     MessageBox.Show(ovenName + " oven: Invalid schedule setting for this oven type! Details - " + details);
                     break;
-                case GloveboxErrors.INVALID_SCHEDULE_ASSIGNMENT:
+                case GloveboxErrors.InvalidOvenType:
                     MessageBox.Show("Selected oven schedule can be run only on the " + ovenName + " oven!");
                     break;
             }
@@ -579,19 +579,19 @@ namespace SELLALIX
              * Perform validation checks
              ****************************************/
             if (ioController.isControllerDisabled || chamber == null) {
-                return GloveboxErrors.CONTROLLER_DISABLED;
+                return GloveboxErrors.ControllerDisabled;
             }
 
-            if (chamber.OuterDoorStatus == DoorStatus.OPEN) {
-                return GloveboxErrors.OUTER_DOOR_BUSY;
+            if (chamber.OuterDoorStatus == DoorStatus.Open) {
+                return GloveboxErrors.OuterDoorBusy;
             }
 
-            if (chamber.InnerDoorStatus == DoorStatus.OPEN) {
-                return GloveboxErrors.INNER_DOOR_BUSY;
+            if (chamber.InnerDoorStatus == DoorStatus.Open) {
+                return GloveboxErrors.InnerDoorBusy;
             }
            
             if (oven.UI.ovenScheduleCombobox.Items.Count == 0) { //no schedule loaded
-                return GloveboxErrors.SELECT_OVEN_SCHEDULE;
+                return GloveboxErrors.MissingOvenSchedule;
             }
 
             if (oven.UI.ovenScheduleCombobox.SelectedIndex == -1) { //no schedule selected, select the first item in list
@@ -607,33 +607,33 @@ namespace SELLALIX
                 // Check if the schedule oven type and the detected oven type are the same
                 if (scheduleRow.OvenType != oven.chamberInfo.OvenType) {
                     details = "Expects: " + scheduleRow.OvenType + "| Detected: " + oven.chamberInfo.OvenType;
-                    return GloveboxErrors.WRONG_SCHEDULE_TYPE;
+                    return GloveboxErrors.InvalidScheduleType;
                 }
 
                 // Check if the schedule assignment matches the oven name
                 if (scheduleRow.Assignment != "All" && scheduleRow.Assignment != oven.nameStr) {
-                    return GloveboxErrors.INVALID_SCHEDULE_ASSIGNMENT;
+                    return GloveboxErrors.InvalidOvenType;
                 }
             }
 
-            return GloveboxErrors.NONE;
+            return GloveboxErrors.None;
         }
 
         private void handleStartOvenErrors(GloveboxErrors error) {
             switch (error) {
-                case GloveboxErrors.TEMP_CONTROLLER_OFF:
+                case GloveboxErrors.TempControllerNotPwrOn:
                     MessageBox.Show("Failed to start: Temperature Controller is not powered on");
                     break;
-                case GloveboxErrors.OVERTEMP_ALM_ACTIVE:
+                case GloveboxErrors.OverTempError:
                     MessageBox.Show("Oven Overtemp still active. Reset all alarms before starting oven.");
                     break;
-                case GloveboxErrors.DOOR_OPEN:
+                case GloveboxErrors.NotAllDoorsClosed:
                     MessageBox.Show("Failed to start: Not all doors are closed.");
                     break;
-                case GloveboxErrors.DUPLICATE_BATCHID:
+                case GloveboxErrors.BatchIDExists:
                     MessageBox.Show("Error: Batch ID already exists. Please use another Batch ID.");
                     break;
-                case GloveboxErrors.ASKED_BATCHID_CANCELLED:
+                case GloveboxErrors.StartOvenCancel:
                     MessageBox.Show("Start Oven Cancelled.");
                     break;
             }
@@ -680,7 +680,7 @@ namespace SELLALIX
                 // Run Oven
                 GloveboxErrors err = this.StartOven(oven);
                 this.handleStartOvenErrors(err);
-                if (err != GloveboxErrors.NONE) return false;
+                if (err != GloveboxErrors.None) return false;
 
                 oven.UI.DisplayStartOvenUI();
             }
@@ -699,13 +699,13 @@ namespace SELLALIX
         private GloveboxErrors StartOven(OvenRegion oven) {
             try {
                 // Check if Temp Ctrlr is ON
-                if (!oven.isTempControllerPowerOn()) return GloveboxErrors.TEMP_CONTROLLER_OFF;
+                if (!oven.isTempControllerPowerOn()) return GloveboxErrors.TempControllerNotPwrOn;
 
                 // Check if the doors are closed
-                if (!oven.isDoorClosed(true) || !oven.isDoorClosed(false)) return GloveboxErrors.DOOR_OPEN;
+                if (!oven.isDoorClosed(true) || !oven.isDoorClosed(false)) return GloveboxErrors.NotAllDoorsClosed;
 
                 // Check Overtemp.
-                if (this.isOvenOverTemp(oven)) return GloveboxErrors.OVERTEMP_ALM_ACTIVE;
+                if (this.isOvenOverTemp(oven)) return GloveboxErrors.OverTempError;
 
                 // Get Schedule Row
                 OvenScheduleDS.ScheduleRow scheduleRow = this.ovenScheduleDS.Schedule.FindByName(oven.UI.ovenScheduleCombobox.Text);
@@ -726,17 +726,17 @@ namespace SELLALIX
                         switch (oven.ovenName) {
                             case OvenRegion.OvenName.left:  
                                 if (this.rightOven.isBatchIDExists(runInfo.BatchID) || this.rear1Oven.isBatchIDExists(runInfo.BatchID)){
-                                    return GloveboxErrors.DUPLICATE_BATCHID;
+                                    return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
                             case OvenRegion.OvenName.right:
                                 if (this.leftOven.isBatchIDExists(runInfo.BatchID) || this.rear1Oven.isBatchIDExists(runInfo.BatchID)) {
-                                    return GloveboxErrors.DUPLICATE_BATCHID;
+                                    return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
                             case OvenRegion.OvenName.rear1:
                                 if (this.leftOven.isBatchIDExists(runInfo.BatchID) || this.rightOven.isBatchIDExists(runInfo.BatchID)) {
-                                    return GloveboxErrors.DUPLICATE_BATCHID;
+                                    return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
                         }
@@ -751,7 +751,7 @@ namespace SELLALIX
                         oven.ovenBatchTimer.Start();
                     }
                     else {
-                        return GloveboxErrors.ASKED_BATCHID_CANCELLED;
+                        return GloveboxErrors.StartOvenCancel;
                     }
                 }
 
@@ -764,12 +764,12 @@ namespace SELLALIX
                  ************************************/
                 oven.ovenStatus.SetAsStarted(scheduleRow.GetSegmentRows(), scheduleRow.OvenControlMethod);
 
-                return GloveboxErrors.NONE;
+                return GloveboxErrors.None;
             }
             catch (Exception e) {
                 oven.ioController.LogMsg(String.Format("Start" + oven.nameStr + "Oven() Exception :{0}", e.Message));
             }
-            return GloveboxErrors.NONE;
+            return GloveboxErrors.None;
         }
 
         private void reloadPumpDownListBox(OvenRegion oven) {

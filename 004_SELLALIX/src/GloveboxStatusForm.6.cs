@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using Database;
-using Glovebox2003;
 using ZalroNo;
 using System.IO;
 
@@ -46,11 +44,11 @@ namespace SELLALIX
             {
 
                 /* Enhancement - To dispatch input to DMC Glovebox Library for simulation purpose. */
-                if (ioController.version == ControllerVersion.SMV3)
+                if (ioController.version == ControllerVersion.SIMULATED)
                 {
                     oven.ovenStatus.ReadOK = true;
 
-                    // In the SMV3 branch every zone is forced to 33 and marked ReadOK, so the
+                    // In the SIMULATED branch every zone is forced to 33 and marked ReadOK, so the
                     // controller is never polled. Only strbuff[0..4] are overwritten here;
                     // strbuff[5] keeps "0000".
                     for (int c = 0; c < aOvenTemp.Length; c++)

@@ -41,8 +41,6 @@ namespace SELLALIX
         #endregion singleton, constructor
 
 
-        private ZalroNo.IOController ioController;
-
         /// <summary>
         /// 오븐 내부 온도에 ini에 저장된 MaxOpeningDoorTemp값을 적용한다.
         /// </summary>
@@ -115,6 +113,5 @@ namespace SELLALIX
             return returnVal;
         }
 
-        private delegate void delUpdateErrMsg(string text);
     }
 }

@@ -1,10 +1,8 @@
-using DataEncoderDecoder;
 using ZalroNo;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NineRays.Win.Widgets;
 using NSpring.Logging;
-using Scheduling;
 using System;
 using System.ComponentModel;
 using System.Timers;
@@ -277,7 +275,7 @@ namespace SELLALIX
         /// </summary>
         private bool _checkBatchBusy;
         private FileChangeWatcher batchLogIntervalFileWatch;
-        private Logger _MoistureLogger;
+        private NSpring.Logging.Logger _MoistureLogger;
         /// <summary>
         /// Counter used to pace environment calibration offset updates.
         /// </summary>
@@ -410,7 +408,6 @@ namespace SELLALIX
         private System.Windows.Forms.Label rear3Label4;
         private System.Windows.Forms.Label Rear3OvenBatchIdLabel;
         private System.Windows.Forms.TextBox leftOvenTemp1TextBox;
-        public GloveboxController glovebox;
 
         public double Moisture1
         {
@@ -470,11 +467,11 @@ namespace SELLALIX
             }
             // The firmware checks read ioController, not the io argument, so rebooting
             // ioController2 still warns based on the first controller's version.
-            if (ioController.version == ControllerVersion.RIO)
+            if (ioController.version == ControllerVersion.RIO47300S42A)
                 MessageBox.Show("Invalid firmware in Galil RIO.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // The IOC check is separate from the RIO check; both compare the same field, so at
             // most one of the two warnings is shown.
-            if (ioController.version == ControllerVersion.IOC) //for IOC only
+            if (ioController.version == ControllerVersion.IOC7007_REV1C) //for IOC only
                 MessageBox.Show("Unsupported controller used, [Default: IOC]", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }

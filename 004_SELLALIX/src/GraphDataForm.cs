@@ -11,6 +11,7 @@ using System.Threading;
 using ZalroNo;
 using System.IO;
 using System.Text;
+using Range = NationalInstruments.UI.Range;
 
 namespace SELLALIX
 {

@@ -35,6 +35,15 @@ namespace SELLALIX
             PRIMARY = 1,
             SECONDARY = 2
         }
+
+        /// <summary>
+        /// The oven types of ChamberConfigInfo.OvenType that the zone checks compare with.
+        /// </summary>
+        public const string OVEN3SHELF = "3 Shelf";
+        public const string OVEN4SHELF = "4 Shelf";
+        public const string OVENEND = "End Load";
+        public const string OVENFRONT = "Front Load";
+        public const string OVENEM = "End Load-Mid TC";
         /// <summary>
         /// Gets the ovenCount.
         /// </summary>
@@ -248,21 +257,21 @@ namespace SELLALIX
                     // Unknown types hide all five.
                     switch (parent.chamberInfo.chamberType)
                     {
-                        case ChamberConfigInfo.ChamberType.QUAD:
+                        case ChamberConfigInfo.ChamberType.SHELF_2:
                             t1 = "BOT";
                             t2 = "MID";
                             t3 = "RAD";
                             t4 = "AVG";
                             break;
 
-                        case ChamberConfigInfo.ChamberType.PENTA1:
+                        case ChamberConfigInfo.ChamberType.SHELF_3:
                             t1 = "BOT";
                             t2 = "MID";
                             t3 = "TOP";
                             t4 = "RAD";
                             break;
 
-                        case ChamberConfigInfo.ChamberType.PENTA2:
+                        case ChamberConfigInfo.ChamberType.SHELF_4:
                             t1 = "BOT";
                             t2 = "MID1";
                             t3 = "MID2";
@@ -270,14 +279,14 @@ namespace SELLALIX
                             t5 = "RAD";
                             break;
 
-                        case ChamberConfigInfo.ChamberType.SM8000_FE:
+                        case ChamberConfigInfo.ChamberType.END_LOAD:
                             t1 = "TOP";
                             t2 = "BOT";
                             t3 = "REAR";
                             t4 = "FRT";
                             break;
 
-                        case ChamberConfigInfo.ChamberType.SM8000_FEE:
+                        case ChamberConfigInfo.ChamberType.FRONT_LOAD:
                             t1 = "TOP";
                             t2 = "BOT";
                             t3 = "REAR";
@@ -285,7 +294,7 @@ namespace SELLALIX
                             t5 = "FRT";
                             break;
 
-                        case ChamberConfigInfo.ChamberType.SM8000_FEF:
+                        case ChamberConfigInfo.ChamberType.END_LOAD_MID_TC:
                             t1 = "TOP";
                             t2 = "BOT";
                             t3 = "REAR";
@@ -535,14 +544,14 @@ namespace SELLALIX
                 PictureBox openedPictureBox = parent.UI.InnerDoorOpenPictureBox;
                 // During door travel the door picture blinks. It toggles each call between shown
                 // and hidden, based on the busy direction.
-                if (innerDoorStatus == DoorStatus.UNKNOWN) //UNKNOWN
+                if (innerDoorStatus == DoorStatus.Busy)
                 {
-                    if (parent.doorStatus == DoorBusyStatus.OPENING)
+                    if (parent.doorStatus == DoorBusyStatus.Opening)
                     {
                         closedPictureBox.Visible = parent.cmdInnerDoorBlink;
                         openedPictureBox.Visible = false;
                     }
-                    if (parent.doorStatus == DoorBusyStatus.CLOSING)
+                    if (parent.doorStatus == DoorBusyStatus.Closing)
                     {
                         closedPictureBox.Visible = false;
                         openedPictureBox.Visible = parent.cmdInnerDoorBlink;
@@ -551,9 +560,9 @@ namespace SELLALIX
                     return;
                 }
 
-                // Any state other than CLOSED, including ERROR, shows the open picture.
-                openedPictureBox.Visible = (innerDoorStatus == DoorStatus.CLOSED) ? false : true;
-                closedPictureBox.Visible = (innerDoorStatus == DoorStatus.CLOSED) ? true : false;
+                // Any state other than Closed, including Timeout, shows the open picture.
+                openedPictureBox.Visible = (innerDoorStatus == DoorStatus.Closed) ? false : true;
+                closedPictureBox.Visible = (innerDoorStatus == DoorStatus.Closed) ? true : false;
 
                 return;
             }
@@ -577,18 +586,18 @@ namespace SELLALIX
             {
                 switch (chamber.ChamberStatus)
                 {
-                    case ChamberStatus.CHAMBER_CLEAN:
+                    case ChamberStatus.Clean:
                         UpdateChamberStatus(ChamberStatusUI.CHAMBER_CLEAN);
                         break;
-                    case ChamberStatus.CHAMBER_DIRTY:
+                    case ChamberStatus.Dirty:
                         UpdateChamberStatus(ChamberStatusUI.CHAMBER_DIRTY);
                         break;
-                    case ChamberStatus.CHAMBER_ERROR:
+                    case ChamberStatus.NotApplicable:
                         UpdateChamberStatus(ChamberStatusUI.NO_DATA);
                         break;
                     default:
-                        if (chamber.OuterDoorStatus == DoorStatus.ERROR ||
-                            chamber.InnerDoorStatus == DoorStatus.ERROR)
+                        if (chamber.OuterDoorStatus == DoorStatus.Timeout ||
+                            chamber.InnerDoorStatus == DoorStatus.Timeout)
                         {
                             UpdateChamberStatus(ChamberStatusUI.DOOR_ERROR);
                         }
@@ -756,11 +765,11 @@ namespace SELLALIX
             {
                 if (outerDoorButton != null)
                 {
-                    outerDoorButton.ImageIndex = (outer == DoorStatus.CLOSED) ? 0 : 1;
+                    outerDoorButton.ImageIndex = (outer == DoorStatus.Closed) ? 0 : 1;
                 }
                 if (innerDoorButton != null)
                 {
-                    innerDoorButton.ImageIndex = (inner == DoorStatus.CLOSED) ? 0 : 1;
+                    innerDoorButton.ImageIndex = (inner == DoorStatus.Closed) ? 0 : 1;
                 }
             }
 
@@ -785,7 +794,7 @@ namespace SELLALIX
         public TargetController target = TargetController.PRIMARY;
         public GloveboxController glovebox;
         public ChamberConfigInfo chamberInfo;
-        public Logger logger;
+        public NSpring.Logging.Logger logger;
 
         /// <summary>
         /// Sets the oven name.
@@ -917,7 +926,7 @@ namespace SELLALIX
             get
             {
                 // RIO controllers have no backfill or pumpdown status, so both report off.
-                if (ioController.version == ControllerVersion.TYPE_RIO) 
+                if (ioController.version == ControllerVersion.RIO47300S42B) 
                 {
                     return false;
                 }
@@ -929,7 +938,7 @@ namespace SELLALIX
         {
             get
             {
-                if (ioController.version == ControllerVersion.TYPE_RIO) 
+                if (ioController.version == ControllerVersion.RIO47300S42B) 
                 {
                     return false;
                 }
@@ -1018,29 +1027,29 @@ namespace SELLALIX
         {
             get
             {
-                // Zone count by chamber type: QUAD 3, PENTA1 and SM8000_FE 4, PENTA2, SM8000_FEE
-                // and SM8000_FEF 5, any other type 4. This needs chamberInfo to be set.
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.QUAD)
+                // Zone count by chamber type: SHELF_2 3, SHELF_3 and END_LOAD 4, SHELF_4, FRONT_LOAD
+                // and END_LOAD_MID_TC 5, any other type 4. This needs chamberInfo to be set.
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SHELF_2)
                 {
                     return 3;
                 }
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.PENTA1)
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SHELF_3)
                 {
                     return 4;
                 }
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.PENTA2)
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SHELF_4)
                 {
                     return 5;
                 }
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SM8000_FE)
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.END_LOAD)
                 {
                     return 4;
                 }
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SM8000_FEE)
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.FRONT_LOAD)
                 {
                     return 5;
                 }
-                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.SM8000_FEF)
+                if (chamberInfo.chamberType == ChamberConfigInfo.ChamberType.END_LOAD_MID_TC)
                 {
                     return 5;
                 }
@@ -1050,7 +1059,7 @@ namespace SELLALIX
 
         public bool isTempControllerPowerOn()
         {
-            if (ioController.version == ControllerVersion.TYPE_RIO)
+            if (ioController.version == ControllerVersion.RIO47300S42B)
             {
                 return true;
             }
@@ -1085,7 +1094,7 @@ namespace SELLALIX
             }
 
             // RIO controllers report doors as closed without asking the I/O.
-            if (ioController.version == ControllerVersion.TYPE_RIO)
+            if (ioController.version == ControllerVersion.RIO47300S42B)
             {
                 return true;
             }
@@ -1158,16 +1167,17 @@ namespace SELLALIX
             }
             string plcVersion = ioController.controllerVersionStr;
 
-            if (ioController.version == ControllerVersion.TYPE_IOC)
+            // The simulated controller stands in for the default IOC controller.
+            if (ioController.version == ControllerVersion.IOC7007_REV1C || ioController.version == ControllerVersion.SIMULATED)
             {
                 assignIOC_OvenCmd();
             }
             // G7 controllers use the same command map as RIO.
-            if (ioController.version == ControllerVersion.TYPE_G7 )
+            if (ioController.version == ControllerVersion.G7 )
             {
                 assignRIO_OvenCmd();
             }
-            if (ioController.version == ControllerVersion.TYPE_RIO)
+            if (ioController.version == ControllerVersion.RIO47300S42B)
             {
                 assignRIO_OvenCmd();
             }
@@ -1269,7 +1279,7 @@ namespace SELLALIX
 
         public void RebootTempController()
         {
-            if (ioController.version == ControllerVersion.TYPE_RIO) 
+            if (ioController.version == ControllerVersion.RIO47300S42B) 
             {
                 return;
             }
@@ -1535,7 +1545,7 @@ namespace SELLALIX
                 return;
             }
 
-            if (ioController.version == ControllerVersion.TYPE_RIO) 
+            if (ioController.version == ControllerVersion.RIO47300S42B) 
             {
                 return;
             }
@@ -1664,7 +1674,7 @@ namespace SELLALIX
             {
                 return false;
             }
-            if (ioController.version == ControllerVersion.TYPE_RIO) 
+            if (ioController.version == ControllerVersion.RIO47300S42B) 
             {
                 return false;
             }
@@ -1829,7 +1839,7 @@ namespace SELLALIX
             {
                 // The batch file name is the batch ID, under Logs\Batch of the application folder.
                 string batchFile = Application.StartupPath + "\\Logs\\Batch\\" + ovenStatus.BatchID + ".TXT";
-                this.logger = Logger.CreateFileLogger(batchFile, "{msg}");
+                this.logger = NSpring.Logging.Logger.CreateFileLogger(batchFile, "{msg}");
                 // Buffered logging of up to 1000 entries. closeLogger waits for the buffer to
                 // empty.
                 logger.IsBufferingEnabled = true;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using MELDERIX_Database;
-using SM8000;
 using System.Diagnostics;
 using System.IO;
 

@@ -79,7 +79,7 @@ namespace NSpring.Logging
         }
 
         /// <summary>
-        /// Opens the file for appending (it is created if missing) and starts the background writer.
+        /// Opens the file for appending (it and its folder are created if missing) and starts the background writer.
         /// </summary>
         public void Open()
         {
@@ -89,6 +89,7 @@ namespace NSpring.Logging
                 {
                     return;
                 }
+                Directory.CreateDirectory(Path.GetDirectoryName(filePath.Replace('\\', Path.DirectorySeparatorChar)));
                 FileStream stream = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 writer = new StreamWriter(stream, new UTF8Encoding(false));
                 writeTimer = new Timer(new TimerCallback(WriteTimer_Tick), null, WriteInterval, WriteInterval);

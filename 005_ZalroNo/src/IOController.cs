@@ -563,10 +563,11 @@ namespace ZalroNo
             receive = string.Empty;
 
             // In simulation only STATUS reads return data, taken from the two digits at positions
-            // 10-11 of the command. Everything else answers "0.0000".
+            // 10-11 of the command. Everything else answers " 0.0000". Replies take the
+            // controller's number format: a space or minus sign first, then four decimals.
             if (this.version == ControllerVersion.SIMULATED)
             {
-                receive = "0.0000";
+                receive = " 0.0000";
                 string x;
 
                 if (cmd.Contains("STATUS"))
@@ -574,11 +575,11 @@ namespace ZalroNo
                     x = cmd.Substring(10, 2);
                     try
                     {
-                        receive = IOFakes.STATUSData[Convert.ToInt16(x)].ToString();
+                        receive = IOFakes.STATUSData[Convert.ToInt16(x)].ToString(" 0.0000;-0.0000");
                     }
                     catch (Exception)
                     {
-                        receive = "0.0000";
+                        receive = " 0.0000";
                     }
                     return;
                 }
@@ -586,13 +587,13 @@ namespace ZalroNo
                 if (cmd.Contains("OUT"))
                 {
                     x = cmd.Substring(8, 2);
-                    receive = "0.0000";
+                    receive = " 0.0000";
                 }
 
                 if (cmd.Contains("IN"))
                 {
                     x = cmd.Substring(7, 2);
-                    receive = "0.0000";
+                    receive = " 0.0000";
                 }
 
                 return;

@@ -41,7 +41,7 @@ namespace CrystalDecisions.Windows.Forms
 
     /// <summary>
     /// Shows the report set as ReportSource: its name, then for each table of its data set a heading and
-    /// the rows under their column names, drawn as a grid that scrolls. The viewer has no tool bar and no
+    /// the rows under their column captions, drawn as a grid that scrolls. The viewer has no tool bar and no
     /// tool panel, so the Show*Button, ToolPanelView and ToolPanelWidth settings are only kept; the
     /// selection formulas are kept too, and every record is shown.
     /// </summary>
@@ -299,7 +299,7 @@ namespace CrystalDecisions.Windows.Forms
                         float[] widths = new float[table.Columns.Count];
                         for (int c = 0; c < table.Columns.Count; ++c)
                         {
-                            widths[c] = g.MeasureString(table.Columns[c].ColumnName, columnFont).Width;
+                            widths[c] = g.MeasureString(table.Columns[c].Caption, columnFont).Width;
                             foreach (DataRow row in table.Rows)
                             {
                                 widths[c] = Math.Max(widths[c], g.MeasureString(CellText(row, c), cellFont).Width);
@@ -313,7 +313,7 @@ namespace CrystalDecisions.Windows.Forms
                             tableWidth += width;
                         }
 
-                        // Column names, then one line per row.
+                        // Column captions, then one line per row.
                         for (int r = -1; r < table.Rows.Count; ++r)
                         {
                             if (draw && y + rowHeight >= visible.Top && y <= visible.Bottom)
@@ -325,7 +325,7 @@ namespace CrystalDecisions.Windows.Forms
                                 }
                                 for (int c = 0; c < table.Columns.Count; ++c)
                                 {
-                                    string text = r < 0 ? table.Columns[c].ColumnName : CellText(table.Rows[r], c);
+                                    string text = r < 0 ? table.Columns[c].Caption : CellText(table.Rows[r], c);
                                     g.DrawString(text, r < 0 ? columnFont : cellFont, textBrush, x + padding, y + padding);
                                     g.DrawRectangle(gridPen, x, y, widths[c], rowHeight);
                                     x += widths[c];

@@ -431,7 +431,9 @@ namespace RalraRo
         }
 
         /// <summary>
-        /// "<[ADD]>" opens empty; "<[EDIT]>" opens with the current user's values.
+        /// "<[ADD]>" opens empty; in "<[EDIT]>" the parent fills the controls with the current user
+        /// (SM8000.SetupUserDialog, by the controls' names). It sets the level buttons in their order in
+        /// Controls (Operator, High Level Access, Administrator), so the user's highest level stays checked.
         /// </summary>
         public void SetMode(string mode)
         {
@@ -448,16 +450,6 @@ namespace RalraRo
 
                 case MODE_EDIT:
                     this.Text = "Edit User";
-                    string sUserID = string.Empty;
-                    string sPassword = string.Empty;
-                    int iAccessLevel = 0;
-                    _db.FindUser(_sCurrentUser, ref sUserID, ref sPassword, ref iAccessLevel);
-                    txtUserName.Text = _sCurrentUser;
-                    txtUserID.Text = sUserID;
-                    txtPassword.Text = sPassword;
-                    rbnAdmin.Checked = (iAccessLevel == 3);
-                    rbnHighLevelAccess.Checked = (iAccessLevel == 2);
-                    rbnOperator.Checked = (iAccessLevel == 1);
                     break;
 
                 default:

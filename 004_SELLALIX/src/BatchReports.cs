@@ -1,5 +1,6 @@
 namespace SELLALIX
 {
+    using System.Data;
     using CrystalDecisions.CrystalReports.Engine;
 
     // The three batch reports of BatchReportsForm. Each is a report document whose data source is
@@ -11,6 +12,11 @@ namespace SELLALIX
     /// </summary>
     public class BatchReport : ReportDocument
     {
+        public override void SetDataSource(DataSet dataSet)
+        {
+            base.SetDataSource(dataSet);
+            BatchSegmentHeadings.Set(dataSet, "Torr");
+        }
     }
 
     /// <summary>
@@ -19,6 +25,11 @@ namespace SELLALIX
     /// </summary>
     public class BatchReportinBar : ReportDocument
     {
+        public override void SetDataSource(DataSet dataSet)
+        {
+            base.SetDataSource(dataSet);
+            BatchSegmentHeadings.Set(dataSet, "mBar");
+        }
     }
 
     /// <summary>
@@ -26,5 +37,29 @@ namespace SELLALIX
     /// </summary>
     public class BatchMoistureReport : ReportDocument
     {
+    }
+
+    /// <summary>
+    /// Heads the statistics of the Batch Segment table by what they hold: BatchReportsForm fills the
+    /// Flow columns from the batch file's PRESSURE field and the Pressure columns from its TEMPERATURE
+    /// field.
+    /// </summary>
+    internal static class BatchSegmentHeadings
+    {
+        public static void Set(DataSet dataSet, string pressureUnit)
+        {
+            foreach (DataColumn column in dataSet.Tables["Segment"].Columns)
+            {
+                string name = column.ColumnName;
+                if (name.StartsWith("Pressure"))
+                {
+                    column.Caption = "Temp " + name.Substring(8) + (name.EndsWith("Time") ? "" : " (C)");
+                }
+                else if (name.StartsWith("Flow"))
+                {
+                    column.Caption = "Pressure " + name.Substring(4) + (name.EndsWith("Time") ? "" : " (" + pressureUnit + ")");
+                }
+            }
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace SELLALIX
                 MessageBox.Show("Error attempting to write Batch Log File setting");
             }
             string currentDirectory = Application.StartupPath + @"\Logs\Batch\";
-            string[] files = Directory.GetFiles(currentDirectory, "*.csv");
+            string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
             IComparer comparer = new CompareFileByDate();
             Array.Sort(files, comparer);
             // After sorting, the first files.Length - index entries are deleted and the rest are
@@ -343,8 +343,7 @@ namespace SELLALIX
                 string message = "Are you sure you want to permanently delete '" + this.listBox1.SelectedItem.ToString() + "' report?";
                 if (MessageBox.Show(message, "Confirmation", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // The name comes from the list with its extension stripped. Windows file names
-                    // ignore case, so ".CSV" matches files listed by "*.csv".
+                    // The name comes from the list with its extension stripped.
                     string path = Application.StartupPath + @"\Logs\Batch\" + this.listBox1.SelectedItem.ToString() + ".CSV";
                     if (File.Exists(path))
                     {
@@ -374,7 +373,7 @@ namespace SELLALIX
             {
                 this.listBox1.Items.Clear();
                 string currentDirectory = Application.StartupPath + @"\Logs\Batch\";
-                string[] files = Directory.GetFiles(currentDirectory, "*.csv");
+                string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
                 string str2 = string.Empty;
                 this.listBox2.Items.Clear();
                 int index = 0;

@@ -203,7 +203,7 @@ namespace SELLALIX
                 // The path is built from the startup folder. GetFiles throws if the Logs\Batch
                 // folder does not exist.
                 string directory = System.Windows.Forms.Application.StartupPath + "\\Logs\\Batch\\";
-                string[] dirs = System.IO.Directory.GetFiles(directory, "*.csv");
+                string[] dirs = System.IO.Directory.GetFiles(directory, "*.CSV");
                 IComparer myFileByDateComparer = new CompareFileByDate();
 
                 //Sort the files name
@@ -630,7 +630,7 @@ namespace SELLALIX
                         rear4Oven.vacuumPressure = 0;
                     }                  
 
-                    DataLogManager.AddRowToTodayDataDS((int)DataLogType.Glovebox,
+                    DataLogManager.AddRowToTodayDataDS(logLevelDataIntervalMiliSeconds / 1000,
                         _environmentPressure,
                         _moistureLevel,
                         _oxygenLevel,

@@ -61,7 +61,7 @@ namespace SELLALIX
 
                 // Log the moisture stop value.
                 _MoistureLogger.Log("STOPMOISTURE=" + sProdMoistureStopInput.ToUpper());
-                _MoistureLogger.Log("STARTDATE=" + dtProdMoistureStopTime);
+                _MoistureLogger.Log("STOPDATE=" + dtProdMoistureStopTime);
 
                 _MoistureLogger.Flush();
                 _MoistureLogger.Close();

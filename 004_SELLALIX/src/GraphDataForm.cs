@@ -843,7 +843,7 @@ namespace SELLALIX
             {
                 try
                 {
-                    int index = item.LastIndexOf('\\');
+                    int index = item.LastIndexOf(Path.DirectorySeparatorChar);
 
                     yearListBox.Items.Add(item.Substring(index + 1, 4));
                     if (item.Substring(index + 1, 4) == DateTime.Today.Year.ToString())
@@ -873,7 +873,7 @@ namespace SELLALIX
             {
                 try
                 {
-                    int index = item.LastIndexOf('\\');
+                    int index = item.LastIndexOf(Path.DirectorySeparatorChar);
 
                     monthListBox.Items.Add(item.Substring(index + 1, item.Length - index - 1));
                     if (item.Substring(index + 1, item.Length - index - 1) == ConvertToMonthName(DateTime.Today.Month.ToString()))
@@ -906,7 +906,7 @@ namespace SELLALIX
             {
                 try
                 {
-                    int index = item.LastIndexOf('\\');
+                    int index = item.LastIndexOf(Path.DirectorySeparatorChar);
                     // The cut drops the backslash and the four characters of ".xml". For
                     // "Log-July-26-2013.xml", the 20 characters after the backslash become 16.
                     string date = item.Substring(index + 1, item.Length - index - 5); // date = Log-July-26-2013
@@ -2366,7 +2366,7 @@ namespace SELLALIX
                 Bitmap bitmap = new Bitmap(graph.Width + 20, graph.Height + 20);
                 graph.DrawToBitmap(bitmap, graph.Bounds);
                 string fileName = Application.StartupPath + "\\\\Logs\\\\Graph Images\\\\" + dateListBox.SelectedItem + "-" + year + ".jpg";
-                bitmap.Save(fileName);
+                bitmap.Save(Path.GetFullPath(fileName), System.Drawing.Imaging.ImageFormat.Jpeg);
                 // Starting a folder path opens it in the shell's file browser.
                 Process.Start(Application.StartupPath + "\\\\Logs\\\\Graph Images\\\\");
             }

@@ -478,7 +478,7 @@ namespace SELLALIX
 
                     for (int iTextBox = 0; iTextBox < _userInfoDlg.Controls.Count; iTextBox++)
                     {
-                        if (_userInfoDlg.Controls[iTextBox].GetType().Equals("TextBox"))
+                        if (_userInfoDlg.Controls[iTextBox].GetType().Name.Equals("TextBox"))
                         {
                             switch (_userInfoDlg.Controls[iTextBox].Name)
                             {
@@ -495,7 +495,7 @@ namespace SELLALIX
                                     break;
                             }
                         }
-                        else if (_userInfoDlg.Controls[iTextBox].GetType().Equals("RadioButton"))
+                        else if (_userInfoDlg.Controls[iTextBox].GetType().Name.Equals("RadioButton"))
                         {
                             switch (_userInfoDlg.Controls[iTextBox].Name)
                             {

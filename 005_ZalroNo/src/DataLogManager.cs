@@ -324,6 +324,7 @@ namespace ZalroNo
                 // day until the same date a month later.
                 if (now.Day != System.DateTime.Now.Day)
                 {
+                    SaveTodayDataDS();
                     // Clearing the cached path makes the next lookup build the file name for the
                     // new day.
                     todayDataLogFilePath = string.Empty;

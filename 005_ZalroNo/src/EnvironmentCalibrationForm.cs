@@ -21,6 +21,7 @@ namespace ZalroNo
         /// </summary>
         private static readonly string[] ZoneColumns = { "Zone1", "Zone2", "Zone3", "Zone4", "Zone5" };
         private static readonly string[] RangeColumns = { "Offset_0_50Range", "Offset_51_100Range", "Offset_101_150Range", "Offset_151_200Range", "Offset_201_300Range" };
+        private static readonly string[] ZoneNames = { "Zone 1", "Zone 2", "Zone 3", "Zone 4", "Zone 5" };
         private static readonly string[] RangeNames = { "0-50 °C", "51-100 °C", "101-150 °C", "151-200 °C", "201-300 °C" };
 
         private System.ComponentModel.IContainer components;
@@ -81,14 +82,19 @@ namespace ZalroNo
         private NumericUpDown[] lfOffsetUpDowns;
         private NumericUpDown[] rtOffsetUpDowns;
         private NumericUpDown[] rrOffsetUpDowns;
+        private Label[] lfOffsetLabels;
+        private Label[] rtOffsetLabels;
+        private Label[] rrOffsetLabels;
+        private string[] shownColumns;
         private bool lfOvenShown;
         private bool rtOvenShown;
         private bool rrOvenShown;
 
         /// <summary>
         /// oven1Name to oven3Name are the Left (LF), Right (RT) and Rear (RR) ovens; an oven with
-        /// an empty name is not shown and its offsets are not changed. With ovenTempRangeOffsets
-        /// the ovens show their five temperature band offsets, otherwise their five zone offsets.
+        /// an empty name is not shown and its offsets are not changed. With ovenTempRangeOffsets,
+        /// or with offsets not by zone, the ovens show their five temperature band offsets, the
+        /// ones the status window then applies; otherwise their five zone offsets.
         /// </summary>
         public EnvironmentCalibrationForm(bool ovenTempRangeOffsets, string oven1Name, string oven2Name, string oven3Name)
         {
@@ -102,9 +108,12 @@ namespace ZalroNo
             this.lfOvenShown = !String.IsNullOrEmpty(oven1Name);
             this.rtOvenShown = !String.IsNullOrEmpty(oven2Name);
             this.rrOvenShown = !String.IsNullOrEmpty(oven3Name);
-            this.SetupOvenGroupBox(this.lfOvenGroupBox, oven1Name, new Label[] { this.lfOffset1Label, this.lfOffset2Label, this.lfOffset3Label, this.lfOffset4Label, this.lfOffset5Label });
-            this.SetupOvenGroupBox(this.rtOvenGroupBox, oven2Name, new Label[] { this.rtOffset1Label, this.rtOffset2Label, this.rtOffset3Label, this.rtOffset4Label, this.rtOffset5Label });
-            this.SetupOvenGroupBox(this.rrOvenGroupBox, oven3Name, new Label[] { this.rrOffset1Label, this.rrOffset2Label, this.rrOffset3Label, this.rrOffset4Label, this.rrOffset5Label });
+            this.lfOffsetLabels = new Label[] { this.lfOffset1Label, this.lfOffset2Label, this.lfOffset3Label, this.lfOffset4Label, this.lfOffset5Label };
+            this.rtOffsetLabels = new Label[] { this.rtOffset1Label, this.rtOffset2Label, this.rtOffset3Label, this.rtOffset4Label, this.rtOffset5Label };
+            this.rrOffsetLabels = new Label[] { this.rrOffset1Label, this.rrOffset2Label, this.rrOffset3Label, this.rrOffset4Label, this.rrOffset5Label };
+            this.SetupOvenGroupBox(this.lfOvenGroupBox, oven1Name);
+            this.SetupOvenGroupBox(this.rtOvenGroupBox, oven2Name);
+            this.SetupOvenGroupBox(this.rrOvenGroupBox, oven3Name);
 
             // Without a file, or without a row in a table, the controls keep 0 and offsets by
             // zone stay on, the status window's own defaults.
@@ -133,45 +142,51 @@ namespace ZalroNo
                         this.offsetByZoneCheckBox.Checked = (bool)envRow[envTable.OffsetByZoneColumn];
                     }
                 }
-
-                this.LoadOvenOffsets(this.envData.LFOvenTempOffset, this.lfOffsetUpDowns);
-                this.LoadOvenOffsets(this.envData.RTOvenTempOffset, this.rtOffsetUpDowns);
-                this.LoadOvenOffsets(this.envData.RROvenTempOffset, this.rrOffsetUpDowns);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Error occured at reading " + EnvCalibrationXmlFilePath + " - " + ex.Message);
             }
+            this.ShowOvenOffsets();
         }
 
         /// <summary>
-        /// Names the group after the oven and its rows after the zones or the temperature bands.
-        /// An oven without a name is hidden.
+        /// Names the group after the oven. An oven without a name is hidden.
         /// </summary>
-        private void SetupOvenGroupBox(GroupBox groupBox, string ovenName, Label[] labels)
+        private void SetupOvenGroupBox(GroupBox groupBox, string ovenName)
         {
             groupBox.Visible = !String.IsNullOrEmpty(ovenName);
             groupBox.Text = ovenName + " Oven Temp Offsets (°C)";
-            if (this.ovenTempRangeOffsets)
-            {
-                for (int i = 0; i < labels.Length; i++)
-                {
-                    labels[i].Text = RangeNames[i];
-                }
-            }
         }
 
         /// <summary>
-        /// Loads row 0's zone or band offsets of one oven table into its five controls.
+        /// Shows the set of oven offsets that the status window applies: the band offsets with
+        /// ovenTempRangeOffsets or without offsets by zone (it then picks each zone's offset by
+        /// the band its temperature is in), otherwise the zone offsets.
+        /// </summary>
+        private void ShowOvenOffsets()
+        {
+            bool range = this.ovenTempRangeOffsets || !this.offsetByZoneCheckBox.Checked;
+            this.shownColumns = range ? RangeColumns : ZoneColumns;
+            for (int i = 0; i < ZoneNames.Length; i++)
+            {
+                this.lfOffsetLabels[i].Text = this.rtOffsetLabels[i].Text = this.rrOffsetLabels[i].Text = range ? RangeNames[i] : ZoneNames[i];
+            }
+            this.LoadOvenOffsets(this.envData.LFOvenTempOffset, this.lfOffsetUpDowns);
+            this.LoadOvenOffsets(this.envData.RTOvenTempOffset, this.rtOffsetUpDowns);
+            this.LoadOvenOffsets(this.envData.RROvenTempOffset, this.rrOffsetUpDowns);
+        }
+
+        /// <summary>
+        /// Loads row 0's shown offsets of one oven table into its five controls.
         /// </summary>
         private void LoadOvenOffsets(DataTable table, NumericUpDown[] upDowns)
         {
             if (table.Rows.Count > 0)
             {
-                string[] columns = this.ovenTempRangeOffsets ? RangeColumns : ZoneColumns;
                 for (int i = 0; i < upDowns.Length; i++)
                 {
-                    this.SetNumericUpDown(upDowns[i], table.Rows[0][columns[i]]);
+                    this.SetNumericUpDown(upDowns[i], table.Rows[0][this.shownColumns[i]]);
                 }
             }
         }
@@ -216,11 +231,25 @@ namespace ZalroNo
 
             if (ovenShown)
             {
-                string[] columns = this.ovenTempRangeOffsets ? RangeColumns : ZoneColumns;
                 for (int i = 0; i < upDowns.Length; i++)
                 {
-                    row[columns[i]] = (int)upDowns[i].Value;
+                    row[this.shownColumns[i]] = (int)upDowns[i].Value;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Keeps the shown oven offsets in their rows and shows the set that the new choice
+        /// applies. While the constructor loads the file nothing is shown yet.
+        /// </summary>
+        private void offsetByZoneCheckBox_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.shownColumns != null)
+            {
+                this.SaveOvenOffsets(this.envData.LFOvenTempOffset, this.lfOffsetUpDowns, this.lfOvenShown);
+                this.SaveOvenOffsets(this.envData.RTOvenTempOffset, this.rtOffsetUpDowns, this.rtOvenShown);
+                this.SaveOvenOffsets(this.envData.RROvenTempOffset, this.rrOffsetUpDowns, this.rrOvenShown);
+                this.ShowOvenOffsets();
             }
         }
 
@@ -1044,6 +1073,7 @@ namespace ZalroNo
             this.offsetByZoneCheckBox.Size = new System.Drawing.Size(300, 22);
             this.offsetByZoneCheckBox.TabIndex = 0;
             this.offsetByZoneCheckBox.Text = "Temperature Offset By Zone";
+            this.offsetByZoneCheckBox.CheckedChanged += new System.EventHandler(this.offsetByZoneCheckBox_CheckedChanged);
             // 
             // okButton
             // 

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MELDERIX_Database;
+using SELLALIX;
+using Xunit;
+using ZalroNo;
+
+namespace Tests
+{
+    public class EnvironmentTests
+    {
+        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+        [Fact]
+        public void SettingsDialogOkWritesWhatWasEnteredAndALowLimitRaisedPastTheHighOnePushesItUp()
+        {
+            string path = Path.Combine(Folder, "EnvironmentSettings.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            DatabaseCentre.UsersFile = Path.Combine(Folder, "Users.xml");
+            SM8000 main = new SM8000();
+            main.UserName = "admin";
+            try
+            {
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    WithDialog<EnvironmentSettingsForm>(dialog =>
+                    {
+                        // The shipped limits are 1.0 and 2.0; raising the low one to 2.5 pushes the high one to 3.0.
+                        FormDriver.Get<NumericUpDown>(dialog, "envLowLimitUpDown").Value = 2.5m;
+                        FormDriver.Get<NumericUpDown>(dialog, "oxygenAlarmLevelUpDown").Value = 850;
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }, () => FormDriver.Click(main, "menu_Glovebox_Environment_Click"));
+                    Assert.Empty(closer.Texts);
+                }
+
+                EnvironmentSettings saved = EnvironmentSettings.Deserialize(path);
+                Assert.Equal(2.5, saved.EnvPressureLowLimit);
+                Assert.Equal(3.0, saved.EnvPressureHighLimit);
+                Assert.Equal(850, saved.OxygenAlarmLevel);
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        [Fact]
+        public void CalibrationDialogWritesOffsetsThatTheStatusScreenAppliesOnItsThirdTick()
+        {
+            string path = Path.Combine(Folder, "EnvCalibrationDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            DatabaseCentre.UsersFile = Path.Combine(Folder, "Users.xml");
+            SM8000 main = new SM8000();
+            main.UserName = "admin";
+            main.IsSM8500WelderPresent();
+            GloveboxStatusForm status;
+            using (DialogCloser closer = new DialogCloser())
+            {
+                FormDriver.Click(main, "SM8000_Load");
+                status = GloveboxStatusForm.GetInstance();
+            }
+            try
+            {
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    WithDialog<EnvironmentCalibrationForm>(dialog =>
+                    {
+                        FormDriver.Get<NumericUpDown>(dialog, "pressureOffsetUpDown").Value = 0.25m;
+                        // The shipped offsets are not by zone, so the ovens show their band offsets; the first is 0-50 °C.
+                        FormDriver.Get<NumericUpDown>(dialog, "lfOffset1UpDown").Value = 3;
+                        FormDriver.Get<NumericUpDown>(dialog, "rrOffset1UpDown").Value = -2;
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }, () => FormDriver.Click(main, "menu_Glovebox_Calibration_Click"));
+
+                    for (int tick = 0; tick < 3; tick++)
+                    {
+                        FormDriver.Call(status, "SystemStatusTimer_Elapsed", null, null);
+                    }
+                }
+
+                Assert.Equal("1.75", FormDriver.Get<TextBox>(status, "envPressureCurrTextBox").Text);
+                Assert.Equal("36", FormDriver.Get<TextBox>(status, "leftOvenTemp1TextBox").Text);
+                Assert.Equal(-2, FormDriver.Get<OvenRegion>(status, "rear1Oven").zoneTemp.offsetRange[0]);
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+                FormDriver.Call(status, "ReadEnvironmentOffsetInfo");
+            }
+        }
+
+        // Shows a dialog of the program as its menu item does and drives it from a timer of the test's thread inside
+        // the dialog's message loop; a failure there closes the dialog and is thrown here.
+        private static void WithDialog<T>(Action<T> drive, Action show) where T : Form
+        {
+            Exception error = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast())
+                    {
+                        if (form is T && form.Visible)
+                        {
+                            timer.Stop();
+                            try
+                            {
+                                drive((T)form);
+                            }
+                            catch (Exception e)
+                            {
+                                error = e;
+                                form.Close();
+                            }
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                show();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+        }
+    }
+}

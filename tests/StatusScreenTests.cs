@@ -1,0 +1,242 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SELLALIX;
+using Xunit;
+using ZalroNo;
+
+namespace Tests
+{
+    // The Glovebox Status screen's controls, driven through the form's own handlers on the simulated controller. The
+    // screen is the program's singleton, built as SM8000_Load builds it; its 1-s timer is paused while a test runs and
+    // each tick is made by calling its handler.
+    public class StatusScreenTests : IDisposable
+    {
+        private static readonly string IniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Glovebox.ini");
+
+        private readonly GloveboxStatusForm status;
+        private readonly OvenRegion left;
+        private readonly string savedIni;
+        private readonly bool timerWasEnabled;
+
+        public StatusScreenTests()
+        {
+            status = FormDriver.Get<GloveboxStatusForm>(typeof(GloveboxStatusForm), "SingletonForm");
+            if (status == null)
+            {
+                SM8000 main = new SM8000();
+                main.IsSM8500WelderPresent();
+                using (new DialogCloser())
+                {
+                    FormDriver.Click(main, "SM8000_Load");
+                }
+                status = GloveboxStatusForm.GetInstance();
+            }
+            timerWasEnabled = FormDriver.Get<System.Timers.Timer>(status, "SystemStatusTimer").Enabled;
+            FormDriver.Get<System.Timers.Timer>(status, "SystemStatusTimer").Enabled = false;
+            left = FormDriver.Get<OvenRegion>(status, "leftOven");
+            // The chamber's readings come with the simulated controller's first poll, a second after it starts.
+            for (int i = 0; i < 50 && left.chamber.InnerDoorStatus == DoorStatus.Busy; i++)
+                Thread.Sleep(100);
+            savedIni = File.Exists(IniFile) ? File.ReadAllText(IniFile) : null;
+            File.Delete(IniFile);
+            // The schedule lists are filled as the screen's Load does it.
+            left.cmdReloadOvenSchedule = left.cmdReloadPumpDownSchedule = true;
+            FormDriver.Click(status, "GloveboxStatusForm_Load");
+        }
+
+        public void Dispose()
+        {
+            if (savedIni == null)
+                File.Delete(IniFile);
+            else
+                File.WriteAllText(IniFile, savedIni);
+            FormDriver.Get<System.Timers.Timer>(status, "SystemStatusTimer").Enabled = timerWasEnabled;
+        }
+
+        [Fact]
+        public void StartOvenIsRefusedByTheCodesFirstCheckInControllerDisabledMode()
+        {
+            using (DialogCloser closer = new DialogCloser())
+            {
+                FormDriver.Click(status, "leftOvenStartButton_Click");
+                Assert.Equal(new[] { "Controller is Disabled." }, closer.Texts);
+            }
+            Assert.False(left.ovenStatus.Started);
+            Assert.Equal("Start Oven", FormDriver.Get<Button>(status, "leftOvenStartButton").Text);
+        }
+
+        [Fact]
+        public void StartOvenOnAConnectedSimulatedControllerStopsAtTheTemperatureControllerCheck()
+        {
+            // A Time schedule with batch log, on the built screen's controller made a connected one.
+            left.UI.ovenScheduleCombobox.SelectedItem = "Quick Time Test";
+            IOController io = FormDriver.Get<IOController>(status, "ioController");
+            FieldInfo disabled = typeof(IOController).GetField("bDisableController", BindingFlags.Instance | BindingFlags.NonPublic);
+            disabled.SetValue(io, false);
+            try
+            {
+                using (DialogCloser closer = new DialogCloser())
+                using (ModalFormDriver<OvenRunInfoForm> runInfo = new ModalFormDriver<OvenRunInfoForm>(form => form.Close()))
+                {
+                    FormDriver.Click(status, "leftOvenStartButton_Click");
+                    Assert.Equal(new[] { "Failed to start: Temperature Controller is not powered on" }, closer.Texts);
+                    Assert.Equal(0, runInfo.Count);
+                }
+            }
+            finally
+            {
+                disabled.SetValue(io, true);
+            }
+            Assert.False(left.ovenStatus.Started);
+            Assert.Equal("", left.ovenStatus.BatchID);
+            // The simulated controller answers 0 to every digital I/O read: the temperature controller's power output
+            // reads off, and the active-low over-temperature input, the next check, reads active.
+            Assert.False(left.isIOStateOn(left.cmds.STS_TEMPCTRL));
+            Assert.False(left.isIOStateOn(left.cmds.STS_OVEN_OVERTEMP));
+        }
+
+        [Fact]
+        public void AirLockButtonSwitchesThePumpDownOn()
+        {
+            Button airLock = FormDriver.Get<Button>(status, "btnLeftAirLock");
+            using (DialogCloser closer = new DialogCloser())
+            {
+                FormDriver.Click(status, "btnLeftAirLock_Click");
+                Assert.Empty(closer.Texts);
+            }
+            Assert.Equal(Color.Lime, airLock.BackColor);
+            Assert.False(left.isAirLockOff);
+
+            // Switching off follows a pump-down output read back as on; the simulated controller reads it as 0, so a
+            // second click switches the air lock on again.
+            FormDriver.Click(status, "btnLeftAirLock_Click");
+            Assert.Equal(Color.Lime, airLock.BackColor);
+        }
+
+        [Fact]
+        public void VacuumTimeoutReportsThePumpSwitchedOffAndClickingTheErrorClearsIt()
+        {
+            // The simulated controller's STATUS data says the right chamber's vacuum sequence timed out (STATUS[30 + 10]).
+            string fake = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FakeSTATUSData.csv");
+            string saved = File.ReadAllText(fake);
+            OvenRegion right = FormDriver.Get<OvenRegion>(status, "rightOven");
+            Label error = FormDriver.Get<Label>(status, "errorMessage");
+            try
+            {
+                string[] values = saved.Trim().Split(',');
+                values[40] = "1";
+                File.WriteAllText(fake, string.Join(",", values) + "\n");
+                for (int i = 0; i < 30 && !right.chamber.VacuumSequenceTimeout; i++)
+                    Thread.Sleep(100);
+                FormDriver.Call(status, "rightVacTimer_Elapsed", null, null);
+                Assert.Equal("RightChamber Vacuum not reached in 10mins, turning off pump", error.Text);
+            }
+            finally
+            {
+                File.WriteAllText(fake, saved);
+            }
+
+            FormDriver.Click(status, "errorMessage_Click");
+            Assert.Equal("", error.Text);
+        }
+
+        [Fact]
+        public void ProductionMoistureStartAndStopWriteTheBatchCsv()
+        {
+            string batch = "T" + DateTime.Now.Ticks;
+            string csv = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "Batch", "Moist_" + batch + ".CSV");
+            FormDriver.Call(status, "SystemStatusTimer_Elapsed", null, null);
+            string reading = FormDriver.Get<TextBox>(status, "moistureLeveCurrlTextBox").Text;
+            string shownStop = null;
+            try
+            {
+                using (new ModalFormDriver<ProductionMoistureInfoForm>(form =>
+                {
+                    form.BatchID = batch;
+                    form.Operator = "op1";
+                    form.MoistureStart = "-61.00";
+                    FormDriver.Click(form, "okButton_Click");
+                }))
+                {
+                    FormDriver.Click(status, "moistureStartButton_Click");
+                }
+                Assert.Equal("Batch Id: " + batch, FormDriver.Get<Label>(status, "moistureBatchIDlabel").Text);
+                Assert.Equal("-61.00", FormDriver.Get<TextBox>(status, "moistureStartTextBox").Text);
+
+                using (new ModalFormDriver<ProductionMoistureInfoForm>(form =>
+                {
+                    shownStop = form.MoistureStop;
+                    FormDriver.Click(form, "okButton_Click");
+                }))
+                {
+                    FormDriver.Click(status, "moistureStopButton_Click");
+                }
+                Assert.Equal(reading, shownStop);
+
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Equal(6, lines.Length);
+                Assert.Equal("BATCHID=" + batch, lines[0]);
+                Assert.Equal("OPERATOR=OP1", lines[1]);
+                Assert.Equal("STARTMOISTURE=-61.00", lines[2]);
+                Assert.StartsWith("STARTDATE=", lines[3]);
+                Assert.Equal("STOPMOISTURE=" + reading, lines[4]);
+                Assert.StartsWith("STOPDATE=", lines[5]);
+            }
+            finally
+            {
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void ChosenSchedulesAreRestoredFromTheIniFile()
+        {
+            left.UI.ovenScheduleCombobox.SelectedItem = "Standard Bake";
+            left.UI.pumpScheduleCombobox.SelectedItem = "Quick";
+            string ini = File.ReadAllText(IniFile);
+            Assert.Contains("OvenSchedule = Standard Bake", ini);
+            Assert.Contains("PumpDownSchedule = Quick", ini);
+
+            // The next start: nothing remembered in memory, the lists filled again.
+            left.lastUsedOvenSchedule = left.lastUsedPumpdownSchedule = "";
+            left.cmdReloadOvenSchedule = left.cmdReloadPumpDownSchedule = true;
+            FormDriver.Click(status, "GloveboxStatusForm_Load");
+            Assert.Equal("Standard Bake", left.UI.ovenScheduleCombobox.SelectedItem);
+            Assert.Equal("Quick", left.UI.pumpScheduleCombobox.SelectedItem);
+        }
+    }
+
+    // Drives a modal form of the program that a handler shows: a timer of the test's thread, running inside the
+    // dialog's message loop, finds the open form and hands it to the action (which fills it and presses OK).
+    internal class ModalFormDriver<T> : IDisposable where T : Form
+    {
+        public int Count;
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        public ModalFormDriver(Action<T> action)
+        {
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast())
+                {
+                    if (form is T && form.Visible)
+                    {
+                        Count++;
+                        action((T)form);
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}

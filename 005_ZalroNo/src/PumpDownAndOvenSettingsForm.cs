@@ -635,8 +635,8 @@ namespace ZalroNo
 					newRow.Assignment = dialog.OvenAssignment;
 
 					double vacuumSP = dialog.Condition == "Vacuum" ? dialog.VacuumSP : 0;
-					this.ovenScheduleDS.Segment.AddSegmentRow(dialog.SegIndex, dialog.TempSP, dialog.Duration, dialog.Condition, vacuumSP, newRow);
 					this.ovenScheduleDS.Schedule.Rows.Add(newRow);
+					this.ovenScheduleDS.Segment.AddSegmentRow(dialog.SegIndex, dialog.TempSP, dialog.Duration, dialog.Condition, vacuumSP, newRow);
 					this.ovenScheduleDS.WriteXml(OvenScheduleXmlFilePath);
 
 					int index = this.ovenSchedulesListBox.Items.Add(dialog.ScheduleName);

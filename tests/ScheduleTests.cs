@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZalroNo;
+
+namespace Tests
+{
+    public class ScheduleTests
+    {
+        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+        [Fact]
+        public void PumpDownScheduleCreatedChangedAndDeletedEndsAsExpectedInTheXml()
+        {
+            string path = Path.Combine(Folder, "PumpDownScheduleDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            try
+            {
+                PumpDownAndOvenSettingsForm form = NewSettingsForm();
+                ListBox list = FormDriver.Get<ListBox>(form, "pumpDownSchedulesListBox");
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Answer(() => FormDriver.Click(form, "newPumpDownScheduleButton_Click"), On<NewPumpDownScheduleForm>(dialog =>
+                    {
+                        FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Leak Check";
+                        FormDriver.Get<NumericUpDown>(dialog, "cyclesUpDown").Value = 5;
+                        FormDriver.Get<NumericUpDown>(dialog, "backfillHoldTimeUpDown").Value = 20;
+                        FormDriver.Get<NumericUpDown>(dialog, "vacuumSPUpDown").Value = 0.2m;
+                        FormDriver.Get<NumericUpDown>(dialog, "vacuumHoldTimeUpDown").Value = 60;
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }));
+                    Assert.Equal("Leak Check", list.SelectedItem);
+                    PumpDownScheduleDS.ScheduleRow created = ReadPumpDown(path).Schedule.FindByName("Leak Check");
+                    Assert.Equal(new double[] { 5, 20, 0.2, 60 }, new double[] { created.Cycles, created.BackfillHoldTime, created.VacuumSP, created.VacuumHoldTime });
+
+                    FormDriver.Get<NumericUpDown>(form, "cyclesNumericUpDown").Value = 7;
+                    FormDriver.Get<NumericUpDown>(form, "vacuumHoldTimeUpDown").Value = 90;
+                    FormDriver.Click(form, "savePumpDownScheduleButton_Click");
+                    PumpDownScheduleDS.ScheduleRow changed = ReadPumpDown(path).Schedule.FindByName("Leak Check");
+                    Assert.Equal(new double[] { 7, 20, 0.2, 90 }, new double[] { changed.Cycles, changed.BackfillHoldTime, changed.VacuumSP, changed.VacuumHoldTime });
+
+                    FormDriver.Click(form, "deletePumpDownScheduleButton_Click");
+                    Assert.Equal(new[] { "Are you sure you want to delete Pump Down schedule 'Leak Check'?" }, closer.Texts);
+                }
+                PumpDownScheduleDS left = ReadPumpDown(path);
+                Assert.Null(left.Schedule.FindByName("Leak Check"));
+                Assert.Equal(2, left.Schedule.Rows.Count);
+                Assert.Equal(3, left.Schedule.FindByName("Standard").Cycles);
+                Assert.Equal(new object[] { "Quick", "Standard" }, new List<object>(list.Items.Cast<object>()));
+                form.Dispose();
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        [Fact]
+        public void OvenScheduleSavedExportedImportedUnderANewNameAndViewedKeepsItsTwoSegments()
+        {
+            string path = Path.Combine(Folder, "OvenScheduleDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            string export = Path.Combine(Path.GetTempPath(), "anneal-" + Guid.NewGuid() + ".TXT");
+            try
+            {
+                PumpDownAndOvenSettingsForm form = NewSettingsForm();
+                List<string[]> report = new List<string[]>();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
+                    {
+                        FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Anneal";
+                        FormDriver.Get<ComboBox>(dialog, "ovenTypecomboBox").SelectedItem = "3 Shelf";
+                        FormDriver.Get<NumericUpDown>(dialog, "zone1SPUpDown").Value = 120;
+                        FormDriver.Get<NumericUpDown>(dialog, "zone2SPUpDown").Value = 130;
+                        FormDriver.Get<NumericUpDown>(dialog, "zone3SPUpDown").Value = 140;
+                        FormDriver.Get<NumericUpDown>(dialog, "zone4SPUpDown").Value = 150;
+                        FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 1;
+                        FormDriver.Get<NumericUpDown>(dialog, "durationMUpDown").Value = 30;
+                        FormDriver.Get<ComboBox>(dialog, "conditionComboBox").SelectedItem = "Vacuum";
+                        FormDriver.Get<NumericUpDown>(dialog, "vacuumSPUpDown").Value = 0.5m;
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }));
+                    Answer(() => FormDriver.Click(form, "addSegmentButton_Click"), On<OvenScheduleForm>(dialog =>
+                    {
+                        FormDriver.Get<NumericUpDown>(dialog, "zone1SPUpDown").Value = 200;
+                        FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 2;
+                        FormDriver.Get<ComboBox>(dialog, "conditionComboBox").SelectedItem = "Backfill";
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }));
+                    FormDriver.Click(form, "saveOvenScheduleButton_Click");
+                    Answer(() => FormDriver.Click(form, "exportButton_Click"), OnFileDialog(export));
+                    Answer(() => FormDriver.Click(form, "importButton_Click"), OnFileDialog(export), On<NewScheduleNameForm>(dialog =>
+                    {
+                        FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Anneal Copy";
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }));
+                    Assert.Equal("Anneal Copy", FormDriver.Get<ListBox>(form, "ovenSchedulesListBox").SelectedItem);
+                    Answer(() => FormDriver.Click(form, "printButton_Click"), On<ScheduleReportViewForm>(viewer =>
+                    {
+                        Assert.Equal("Anneal Copy", FormDriver.Get<Label>(viewer, "nameValueLabel").Text);
+                        foreach (ListViewItem item in FormDriver.Get<ListView>(viewer, "segmentListView").Items)
+                        {
+                            List<string> line = new List<string>();
+                            foreach (ListViewItem.ListViewSubItem sub in item.SubItems)
+                                line.Add(sub.Text);
+                            report.Add(line.ToArray());
+                        }
+                        FormDriver.Click(viewer, "closeButton_Click");
+                    }));
+                    Assert.Empty(closer.Texts);
+                }
+
+                string[] expected = { "1;120,130,140,150;1.5;Vacuum;0.5", "2;200,200,200,200;2;Backfill;0" };
+                OvenScheduleDS saved = ReadOven(path);
+                Assert.Equal(expected, Segments(saved.Schedule.FindByName("Anneal")));
+                Assert.Equal(expected, Segments(saved.Schedule.FindByName("Anneal Copy")));
+                Assert.Equal("3 Shelf", saved.Schedule.FindByName("Anneal Copy").OvenType);
+                Assert.Equal(new[] { "1", "01:30", "Vacuum", "0.5", "120", "130", "140", "150" }, report[0]);
+                Assert.Equal(new[] { "2", "02:00", "Backfill", "Backfill", "200", "200", "200", "200" }, report[1]);
+                Assert.Equal(2, report.Count);
+
+                // Deleting the original takes its segments along; the copy keeps its own.
+                FormDriver.Get<ListBox>(form, "ovenSchedulesListBox").SelectedItem = "Anneal";
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    FormDriver.Click(form, "deleteOvenScheduleButton_Click");
+                }
+                Assert.DoesNotContain("<ScheduleName>Anneal</ScheduleName>", File.ReadAllText(path));
+                Assert.Equal(expected, Segments(ReadOven(path).Schedule.FindByName("Anneal Copy")));
+                form.Dispose();
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+                File.Delete(export);
+            }
+        }
+
+        [Fact]
+        public void OvenScheduleDialogRefusesAZeroDurationForATimeSchedule()
+        {
+            string path = Path.Combine(Folder, "OvenScheduleDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            try
+            {
+                PumpDownAndOvenSettingsForm form = NewSettingsForm();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
+                    {
+                        FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "No Time";
+                        FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 0;
+                        FormDriver.Get<NumericUpDown>(dialog, "durationMUpDown").Value = 0;
+                        FormDriver.Click(dialog, "okButton_Click");
+                        Assert.Equal(DialogResult.None, dialog.DialogResult);
+                        FormDriver.Click(dialog, "cancelButton_Click");
+                    }));
+                    Assert.Equal(new[] { "Segment duration cannot be zero!" }, closer.Texts);
+                }
+                Assert.DoesNotContain("No Time", FormDriver.Get<ListBox>(form, "ovenSchedulesListBox").Items.Cast<object>());
+                Assert.Equal(shipped, File.ReadAllBytes(path));
+                form.Dispose();
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        // A new settings form on the current files, built by GetInstace as the Glovebox menu does.
+        private static PumpDownAndOvenSettingsForm NewSettingsForm()
+        {
+            typeof(PumpDownAndOvenSettingsForm).GetField("SingletonForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return PumpDownAndOvenSettingsForm.GetInstace();
+        }
+
+        private static PumpDownScheduleDS ReadPumpDown(string path)
+        {
+            PumpDownScheduleDS ds = new PumpDownScheduleDS();
+            ds.ReadXml(path);
+            return ds;
+        }
+
+        private static OvenScheduleDS ReadOven(string path)
+        {
+            OvenScheduleDS ds = new OvenScheduleDS();
+            ds.ReadXml(path);
+            return ds;
+        }
+
+        private static string[] Segments(OvenScheduleDS.ScheduleRow schedule)
+        {
+            List<string> segments = new List<string>();
+            foreach (OvenScheduleDS.SegmentRow row in schedule.GetSegmentRows())
+                segments.Add(string.Join(";", row.SegIndex, row.TempSP, row.Duration, row.Condition, row.VacuumSP));
+            return segments.ToArray();
+        }
+
+        private class Reply
+        {
+            public Func<Form, bool> Fits;
+            public Action<Form> Act;
+        }
+
+        private static Reply On<T>(Action<T> act) where T : Form
+        {
+            return new Reply { Fits = form => form is T, Act = form => act((T)form) };
+        }
+
+        // Mono's file dialogs run in a DialogForm of CommonDialog; the name is typed and Open/Save pressed.
+        private static Reply OnFileDialog(string file)
+        {
+            return new Reply
+            {
+                Fits = form => form.GetType().Name == "DialogForm",
+                Act = form =>
+                {
+                    FileDialog dialog = FormDriver.Get<FileDialog>(form, "owner");
+                    FormDriver.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                }
+            };
+        }
+
+        // Runs show, which opens modal dialogs of the program, and answers them in the given order from a timer of the
+        // test's thread inside their message loops; a failure there closes the dialog and is thrown here.
+        private static void Answer(Action show, params Reply[] replies)
+        {
+            Exception error = null;
+            int next = 0;
+            List<Form> answered = new List<Form>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast())
+                    {
+                        if (next < replies.Length && form.Visible && !answered.Contains(form) && replies[next].Fits(form))
+                        {
+                            answered.Add(form);
+                            try
+                            {
+                                replies[next++].Act(form);
+                            }
+                            catch (Exception e)
+                            {
+                                error = error ?? e;
+                                form.Close();
+                            }
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                show();
+            }
+            // The program never disposes its dialogs. A message box shown over one stays owned by it, and when both are
+            // left to the finalizer, Mono detaches the box from the dialog on the finalizer thread after the dialog's
+            // fonts are gone, which ends the process; disposing here detaches it on this thread.
+            foreach (Form form in answered)
+            {
+                if (form.GetType().Name != "DialogForm")
+                    form.Dispose();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+            Assert.Equal(replies.Length, next);
+        }
+    }
+}

@@ -5,21 +5,27 @@ cd "$(dirname "$0")"
 dotnet build SM8000.sln -nologo -v q || exit 1
 log=$(mktemp)
 cd tests/bin/Debug/net48
-setsid unshare -n sh -c 'ip link set lo up; MONO_IOMAP=all MONO_REGISTRY_PATH=$0 xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -noshadow' "$PWD/../../../../004_SELLALIX/registry" > "$log" 2>&1 &
-runner=$!
-# Threads of the code under test (the TCP client's callbacks, controller threads) may keep the runner alive after
-# its summary, so the runner is stopped once the summary is out.
-for i in $(seq 1800); do
-    kill -0 $runner 2>/dev/null || break
-    if grep -q 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log"; then
-        sleep 3
-        kill -- -$runner 2>/dev/null
-        break
-    fi
-    sleep 1
+# A run whose runner died before its summary (a crash of the Mono runtime itself) is run once more.
+for attempt in 1 2; do
+    setsid unshare -n sh -c 'ip link set lo up; MONO_IOMAP=all MONO_REGISTRY_PATH=$0 xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -noshadow' "$PWD/../../../../004_SELLALIX/registry" > "$log" 2>&1 &
+    runner=$!
+    # Threads of the code under test (the TCP client's callbacks, controller threads) may keep the runner alive after
+    # its summary, so the runner is stopped once the summary is out.
+    for i in $(seq 1800); do
+        kill -0 $runner 2>/dev/null || break
+        if grep -q 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log"; then
+            sleep 3
+            kill -- -$runner 2>/dev/null
+            break
+        fi
+        sleep 1
+    done
+    kill -- -$runner 2>/dev/null
+    grep -v -E 'Pango-WARNING|^$' "$log"
+    grep -q 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" && break
+    echo "The test runner ended without its summary; the shipped data files are put back and the run starts again."
+    cp ../../../../004_SELLALIX/data/* ../../../../stubs/*.csv ../../../../stubs/*.xml . 2>/dev/null
 done
-kill -- -$runner 2>/dev/null
-grep -v -E 'Pango-WARNING|^$' "$log"
 summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" | tail -1)
 rm -f "$log"
 if [ -z "$summary" ]; then

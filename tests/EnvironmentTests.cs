@@ -5,6 +5,7 @@ using MELDERIX_Database;
 using SELLALIX;
 using Xunit;
 using ZalroNo;
+using static Tests.DialogCloser;
 
 namespace Tests
 {
@@ -24,13 +25,13 @@ namespace Tests
             {
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    WithDialog<EnvironmentSettingsForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(main, "menu_Glovebox_Environment_Click"), On<EnvironmentSettingsForm>(dialog =>
                     {
                         // The shipped limits are 1.0 and 2.0; raising the low one to 2.5 pushes the high one to 3.0.
                         FormDriver.Get<NumericUpDown>(dialog, "envLowLimitUpDown").Value = 2.5m;
                         FormDriver.Get<NumericUpDown>(dialog, "oxygenAlarmLevelUpDown").Value = 850;
                         FormDriver.Click(dialog, "okButton_Click");
-                    }, () => FormDriver.Click(main, "menu_Glovebox_Environment_Click"));
+                    }));
                     Assert.Empty(closer.Texts);
                 }
 
@@ -64,14 +65,14 @@ namespace Tests
             {
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    WithDialog<EnvironmentCalibrationForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(main, "menu_Glovebox_Calibration_Click"), On<EnvironmentCalibrationForm>(dialog =>
                     {
                         FormDriver.Get<NumericUpDown>(dialog, "pressureOffsetUpDown").Value = 0.25m;
                         // The shipped offsets are not by zone, so the ovens show their band offsets; the first is 0-50 °C.
                         FormDriver.Get<NumericUpDown>(dialog, "lfOffset1UpDown").Value = 3;
                         FormDriver.Get<NumericUpDown>(dialog, "rrOffset1UpDown").Value = -2;
                         FormDriver.Click(dialog, "okButton_Click");
-                    }, () => FormDriver.Click(main, "menu_Glovebox_Calibration_Click"));
+                    }));
 
                     for (int tick = 0; tick < 3; tick++)
                     {
@@ -87,43 +88,6 @@ namespace Tests
             {
                 File.WriteAllBytes(path, shipped);
                 FormDriver.Call(status, "ReadEnvironmentOffsetInfo");
-            }
-        }
-
-        // Shows a dialog of the program as its menu item does and drives it from a timer of the test's thread inside
-        // the dialog's message loop; a failure there closes the dialog and is thrown here.
-        private static void WithDialog<T>(Action<T> drive, Action show) where T : Form
-        {
-            Exception error = null;
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast())
-                    {
-                        if (form is T && form.Visible)
-                        {
-                            timer.Stop();
-                            try
-                            {
-                                drive((T)form);
-                            }
-                            catch (Exception e)
-                            {
-                                error = e;
-                                form.Close();
-                            }
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                show();
-            }
-            if (error != null)
-            {
-                throw error;
             }
         }
     }

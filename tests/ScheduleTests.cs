@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalroNo;
+using static Tests.DialogCloser;
 
 namespace Tests
 {
@@ -24,7 +25,7 @@ namespace Tests
                 ListBox list = FormDriver.Get<ListBox>(form, "pumpDownSchedulesListBox");
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    Answer(() => FormDriver.Click(form, "newPumpDownScheduleButton_Click"), On<NewPumpDownScheduleForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(form, "newPumpDownScheduleButton_Click"), On<NewPumpDownScheduleForm>(dialog =>
                     {
                         FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Leak Check";
                         FormDriver.Get<NumericUpDown>(dialog, "cyclesUpDown").Value = 5;
@@ -71,7 +72,7 @@ namespace Tests
                 List<string[]> report = new List<string[]>();
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
                     {
                         FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Anneal";
                         FormDriver.Get<ComboBox>(dialog, "ovenTypecomboBox").SelectedItem = "3 Shelf";
@@ -85,7 +86,7 @@ namespace Tests
                         FormDriver.Get<NumericUpDown>(dialog, "vacuumSPUpDown").Value = 0.5m;
                         FormDriver.Click(dialog, "okButton_Click");
                     }));
-                    Answer(() => FormDriver.Click(form, "addSegmentButton_Click"), On<OvenScheduleForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(form, "addSegmentButton_Click"), On<OvenScheduleForm>(dialog =>
                     {
                         FormDriver.Get<NumericUpDown>(dialog, "zone1SPUpDown").Value = 200;
                         FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 2;
@@ -93,14 +94,14 @@ namespace Tests
                         FormDriver.Click(dialog, "okButton_Click");
                     }));
                     FormDriver.Click(form, "saveOvenScheduleButton_Click");
-                    Answer(() => FormDriver.Click(form, "exportButton_Click"), OnFileDialog(export));
-                    Answer(() => FormDriver.Click(form, "importButton_Click"), OnFileDialog(export), On<NewScheduleNameForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(form, "exportButton_Click"), OnFileDialog(export));
+                    closer.Answer(() => FormDriver.Click(form, "importButton_Click"), OnFileDialog(export), On<NewScheduleNameForm>(dialog =>
                     {
                         FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "Anneal Copy";
                         FormDriver.Click(dialog, "okButton_Click");
                     }));
                     Assert.Equal("Anneal Copy", FormDriver.Get<ListBox>(form, "ovenSchedulesListBox").SelectedItem);
-                    Answer(() => FormDriver.Click(form, "printButton_Click"), On<ScheduleReportViewForm>(viewer =>
+                    closer.Answer(() => FormDriver.Click(form, "printButton_Click"), On<ScheduleReportViewForm>(viewer =>
                     {
                         Assert.Equal("Anneal Copy", FormDriver.Get<Label>(viewer, "nameValueLabel").Text);
                         foreach (ListViewItem item in FormDriver.Get<ListView>(viewer, "segmentListView").Items)
@@ -151,7 +152,7 @@ namespace Tests
                 PumpDownAndOvenSettingsForm form = NewSettingsForm();
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
+                    closer.Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
                     {
                         FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "No Time";
                         FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 0;
@@ -199,80 +200,6 @@ namespace Tests
             foreach (OvenScheduleDS.SegmentRow row in schedule.GetSegmentRows())
                 segments.Add(string.Join(";", row.SegIndex, row.TempSP, row.Duration, row.Condition, row.VacuumSP));
             return segments.ToArray();
-        }
-
-        private class Reply
-        {
-            public Func<Form, bool> Fits;
-            public Action<Form> Act;
-        }
-
-        private static Reply On<T>(Action<T> act) where T : Form
-        {
-            return new Reply { Fits = form => form is T, Act = form => act((T)form) };
-        }
-
-        // Mono's file dialogs run in a DialogForm of CommonDialog; the name is typed and Open/Save pressed.
-        private static Reply OnFileDialog(string file)
-        {
-            return new Reply
-            {
-                Fits = form => form.GetType().Name == "DialogForm",
-                Act = form =>
-                {
-                    FileDialog dialog = FormDriver.Get<FileDialog>(form, "owner");
-                    FormDriver.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
-                }
-            };
-        }
-
-        // Runs show, which opens modal dialogs of the program, and answers them in the given order from a timer of the
-        // test's thread inside their message loops; a failure there closes the dialog and is thrown here.
-        private static void Answer(Action show, params Reply[] replies)
-        {
-            Exception error = null;
-            int next = 0;
-            List<Form> answered = new List<Form>();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast())
-                    {
-                        if (next < replies.Length && form.Visible && !answered.Contains(form) && replies[next].Fits(form))
-                        {
-                            answered.Add(form);
-                            try
-                            {
-                                replies[next++].Act(form);
-                            }
-                            catch (Exception e)
-                            {
-                                error = error ?? e;
-                                form.Close();
-                            }
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                show();
-            }
-            // The program never disposes its dialogs. A message box shown over one stays owned by it, and when both are
-            // left to the finalizer, Mono detaches the box from the dialog on the finalizer thread after the dialog's
-            // fonts are gone, which ends the process; disposing here detaches it on this thread.
-            foreach (Form form in answered)
-            {
-                if (form.GetType().Name != "DialogForm")
-                    form.Dispose();
-            }
-            if (error != null)
-            {
-                throw error;
-            }
-            Assert.Equal(replies.Length, next);
         }
     }
 }

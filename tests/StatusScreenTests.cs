@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using SELLALIX;
 using Xunit;
 using ZalroNo;
+using static Tests.DialogCloser;
 
 namespace Tests
 {
@@ -79,12 +80,11 @@ namespace Tests
             disabled.SetValue(io, false);
             try
             {
-                using (DialogCloser closer = new DialogCloser())
-                using (ModalFormDriver<OvenRunInfoForm> runInfo = new ModalFormDriver<OvenRunInfoForm>(form => form.Close()))
+                using (DialogCloser closer = new DialogCloser(On<OvenRunInfoForm>(form => form.Close())))
                 {
                     FormDriver.Click(status, "leftOvenStartButton_Click");
                     Assert.Equal(new[] { "Failed to start: Temperature Controller is not powered on" }, closer.Texts);
-                    Assert.Equal(0, runInfo.Count);
+                    Assert.Equal(0, closer.Answered.Count);
                 }
             }
             finally
@@ -138,6 +138,8 @@ namespace Tests
             finally
             {
                 File.WriteAllText(fake, saved);
+                for (int i = 0; i < 30 && right.chamber.VacuumSequenceTimeout; i++)
+                    Thread.Sleep(100);
             }
 
             FormDriver.Click(status, "errorMessage_Click");
@@ -154,27 +156,21 @@ namespace Tests
             string shownStop = null;
             try
             {
-                using (new ModalFormDriver<ProductionMoistureInfoForm>(form =>
+                DialogCloser.Show(() => FormDriver.Click(status, "moistureStartButton_Click"), On<ProductionMoistureInfoForm>(form =>
                 {
                     form.BatchID = batch;
                     form.Operator = "op1";
                     form.MoistureStart = "-61.00";
                     FormDriver.Click(form, "okButton_Click");
-                }))
-                {
-                    FormDriver.Click(status, "moistureStartButton_Click");
-                }
+                }));
                 Assert.Equal("Batch Id: " + batch, FormDriver.Get<Label>(status, "moistureBatchIDlabel").Text);
                 Assert.Equal("-61.00", FormDriver.Get<TextBox>(status, "moistureStartTextBox").Text);
 
-                using (new ModalFormDriver<ProductionMoistureInfoForm>(form =>
+                DialogCloser.Show(() => FormDriver.Click(status, "moistureStopButton_Click"), On<ProductionMoistureInfoForm>(form =>
                 {
                     shownStop = form.MoistureStop;
                     FormDriver.Click(form, "okButton_Click");
-                }))
-                {
-                    FormDriver.Click(status, "moistureStopButton_Click");
-                }
+                }));
                 Assert.Equal(reading, shownStop);
 
                 string[] lines = File.ReadAllLines(csv);
@@ -207,36 +203,6 @@ namespace Tests
             FormDriver.Click(status, "GloveboxStatusForm_Load");
             Assert.Equal("Standard Bake", left.UI.ovenScheduleCombobox.SelectedItem);
             Assert.Equal("Quick", left.UI.pumpScheduleCombobox.SelectedItem);
-        }
-    }
-
-    // Drives a modal form of the program that a handler shows: a timer of the test's thread, running inside the
-    // dialog's message loop, finds the open form and hands it to the action (which fills it and presses OK).
-    internal class ModalFormDriver<T> : IDisposable where T : Form
-    {
-        public int Count;
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-
-        public ModalFormDriver(Action<T> action)
-        {
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast())
-                {
-                    if (form is T && form.Visible)
-                    {
-                        Count++;
-                        action((T)form);
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
         }
     }
 }

@@ -7,6 +7,7 @@ using MELDERIX_Database;
 using RalraRo;
 using SELLALIX;
 using Xunit;
+using static Tests.DialogCloser;
 
 namespace Tests
 {
@@ -47,56 +48,18 @@ namespace Tests
             return db.FindUser(userName, ref userID, ref password, ref accessLevel) ? userID + " " + password + " " + accessLevel : null;
         }
 
-        // Calls an SM8000 handler that shows a modal dialog of type T; a timer of the test's thread (as in DialogCloser)
-        // finds the open dialog and lets the user fill and click it. A dialog the user left open is closed. Returns the
-        // texts of the message boxes shown meanwhile.
-        private List<string> UseDialog<T>(string handler, Action<T> user) where T : Form
-        {
-            Exception failure = null;
-            using (DialogCloser closer = new DialogCloser())
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast())
-                    {
-                        if (form is T && form.Modal)
-                        {
-                            timer.Stop();
-                            try
-                            {
-                                user((T)form);
-                            }
-                            catch (Exception e)
-                            {
-                                failure = e;
-                            }
-                            if (form.DialogResult == DialogResult.None)
-                                form.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                FormDriver.Click(main, handler);
-                if (failure != null)
-                    throw failure;
-                return closer.Texts;
-            }
-        }
-
         [Fact]
         public void ChangeUserLogsTheChosenUserOn()
         {
             LogOn("boss", "B1", "bosspw", 3);
-            UseDialog<ListOfUser>("menu_Logon_Change_Click", list =>
+            DialogCloser.Show(() => FormDriver.Click(main, "menu_Logon_Change_Click"), On<ListOfUser>(list =>
             {
                 ListBox names = FormDriver.Get<ListBox>(list, "lstUsers");
                 Assert.Equal(new object[] { "boss", "tech", "op" }, names.Items.Cast<object>());
                 names.SelectedItem = "op";
                 FormDriver.Get<TextBox>(list, "txtPassword").Text = "oppw";
                 FormDriver.Click(list, "btnOK_Click");
-            });
+            }));
 
             Assert.Equal("op", main.UserName);
             Assert.Equal("O1", main.UserID);
@@ -109,7 +72,7 @@ namespace Tests
         public void AddUserRefusesAnExistingNameAndSavesANewUser()
         {
             LogOn("tech", "T1", "techpw", 2);
-            List<string> texts = UseDialog<UserInfo>("menu_Logon_Add_Click", dialog =>
+            List<string> texts = DialogCloser.Show(() => FormDriver.Click(main, "menu_Logon_Add_Click"), On<UserInfo>(dialog =>
             {
                 FormDriver.Get<TextBox>(dialog, "txtUserName").Text = "op";
                 FormDriver.Get<TextBox>(dialog, "txtUserID").Text = "N1";
@@ -118,7 +81,7 @@ namespace Tests
                 FormDriver.Click(dialog, "btnSave_Click");
                 FormDriver.Get<TextBox>(dialog, "txtUserName").Text = "newbie";
                 FormDriver.Click(dialog, "btnSave_Click");
-            });
+            }));
 
             Assert.Equal(new[] { "User op already exists" }, texts);
             Assert.Equal("N1 newpw 2", Stored("newbie"));
@@ -131,7 +94,7 @@ namespace Tests
         {
             LogOn("tech", "T1", "techpw", 2);
             string filled = null;
-            UseDialog<UserInfo>("menu_Logon_Edit_Click", dialog =>
+            DialogCloser.Show(() => FormDriver.Click(main, "menu_Logon_Edit_Click"), On<UserInfo>(dialog =>
             {
                 filled = string.Join(" ", FormDriver.Get<TextBox>(dialog, "txtUserName").Text,
                     FormDriver.Get<TextBox>(dialog, "txtUserID").Text, FormDriver.Get<TextBox>(dialog, "txtPassword").Text,
@@ -140,7 +103,7 @@ namespace Tests
                     FormDriver.Get<RadioButton>(dialog, "rbnAdmin").Checked);
                 FormDriver.Get<TextBox>(dialog, "txtPassword").Text = "changed";
                 FormDriver.Click(dialog, "btnSave_Click");
-            });
+            }));
 
             Assert.Equal("tech T1 techpw False True False", filled);
             Assert.Equal("T1 changed 2", Stored("tech"));
@@ -152,11 +115,11 @@ namespace Tests
         public void DeleteUserRemovesTheChosenUserAfterConfirmation()
         {
             LogOn("boss", "B1", "bosspw", 3);
-            List<string> texts = UseDialog<ListOfUser>("menu_Logon_Delete_Click", list =>
+            List<string> texts = DialogCloser.Show(() => FormDriver.Click(main, "menu_Logon_Delete_Click"), On<ListOfUser>(list =>
             {
                 FormDriver.Get<ListBox>(list, "lstUsers").SelectedItem = "op";
                 FormDriver.Click(list, "btnOK_Click");
-            });
+            }));
 
             Assert.Equal(new[] { "Delete user op?" }, texts);
             Assert.Equal(new[] { "boss", "tech" }, db.GetUserNames());

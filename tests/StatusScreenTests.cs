@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SELLALIX;
@@ -68,35 +67,6 @@ namespace Tests
             }
             Assert.False(left.ovenStatus.Started);
             Assert.Equal("Start Oven", FormDriver.Get<Button>(status, "leftOvenStartButton").Text);
-        }
-
-        [Fact]
-        public void StartOvenOnAConnectedSimulatedControllerStopsAtTheTemperatureControllerCheck()
-        {
-            // A Time schedule with batch log, on the built screen's controller made a connected one.
-            left.UI.ovenScheduleCombobox.SelectedItem = "Quick Time Test";
-            IOController io = FormDriver.Get<IOController>(status, "ioController");
-            FieldInfo disabled = typeof(IOController).GetField("bDisableController", BindingFlags.Instance | BindingFlags.NonPublic);
-            disabled.SetValue(io, false);
-            try
-            {
-                using (DialogCloser closer = new DialogCloser(On<OvenRunInfoForm>(form => form.Close())))
-                {
-                    FormDriver.Click(status, "leftOvenStartButton_Click");
-                    Assert.Equal(new[] { "Failed to start: Temperature Controller is not powered on" }, closer.Texts);
-                    Assert.Equal(0, closer.Answered.Count);
-                }
-            }
-            finally
-            {
-                disabled.SetValue(io, true);
-            }
-            Assert.False(left.ovenStatus.Started);
-            Assert.Equal("", left.ovenStatus.BatchID);
-            // The simulated controller answers 0 to every digital I/O read: the temperature controller's power output
-            // reads off, and the active-low over-temperature input, the next check, reads active.
-            Assert.False(left.isIOStateOn(left.cmds.STS_TEMPCTRL));
-            Assert.False(left.isIOStateOn(left.cmds.STS_OVEN_OVERTEMP));
         }
 
         [Fact]

@@ -189,6 +189,34 @@ namespace Tests
         }
 
         [Fact]
+        public void EachOvensScheduleListHoldsItsOwnAndAllSchedules()
+        {
+            // One shipped schedule assigned to the left oven, one to the rear oven; the others stay "All".
+            OvenScheduleDS.ScheduleDataTable schedules = FormDriver.Get<OvenScheduleDS>(status, "ovenScheduleDS").Schedule;
+            OvenRegion right = FormDriver.Get<OvenRegion>(status, "rightOven");
+            schedules.FindByName("Temp Ramp").Assignment = "Left";
+            schedules.FindByName("Vacuum Bake").Assignment = "Rear";
+            try
+            {
+                left.cmdReloadOvenSchedule = right.cmdReloadOvenSchedule = true;
+                FormDriver.Call(status, "reloadOvenListBox", left);
+                FormDriver.Call(status, "reloadOvenListBox", right);
+                ComboBox.ObjectCollection leftList = left.UI.ovenScheduleCombobox.Items, rightList = right.UI.ovenScheduleCombobox.Items;
+                Assert.Equal(new[] { true, true, false },
+                    new[] { leftList.Contains("Standard Bake"), leftList.Contains("Temp Ramp"), leftList.Contains("Vacuum Bake") });
+                Assert.Equal(new[] { true, false, false },
+                    new[] { rightList.Contains("Standard Bake"), rightList.Contains("Temp Ramp"), rightList.Contains("Vacuum Bake") });
+            }
+            finally
+            {
+                schedules.FindByName("Temp Ramp").Assignment = schedules.FindByName("Vacuum Bake").Assignment = "All";
+                left.cmdReloadOvenSchedule = right.cmdReloadOvenSchedule = true;
+                FormDriver.Call(status, "reloadOvenListBox", left);
+                FormDriver.Call(status, "reloadOvenListBox", right);
+            }
+        }
+
+        [Fact]
         public void ChosenSchedulesAreRestoredFromTheIniFile()
         {
             left.UI.ovenScheduleCombobox.SelectedItem = "Standard Bake";

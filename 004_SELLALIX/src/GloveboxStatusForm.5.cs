@@ -813,8 +813,8 @@ namespace SELLALIX
                             scheduleRow.Assignment = "All";
                         }
 
-                        // Only "All" and "Rear" schedules are listed for this oven.
-                        if (ovenAssignment == "All" || ovenAssignment == "Rear") {
+                        // Only "All" schedules and those assigned to this oven are listed for it.
+                        if (ovenAssignment == "All" || ovenAssignment == oven.nameStr) {
                             oven.UI.ovenScheduleCombobox.Items.Add(scheduleRow.Name);
                         }
                     }

@@ -1788,11 +1788,11 @@ namespace SELLALIX
                 try
                 {
                     // DrawGraph reads this static value as the fixed upper end of the X axis,
-                    // giving a range of 0 to 150.
+                    // giving a range of 0 to 150, widened to all the points of a longer history.
                     pointsPerPlot = maxPointPerPlot;
-                    if (true == isDataLogToday && pointsPerPlot < gdi.Data.GetLength(1) + 1)
+                    if (false == isDataLogToday && pointsPerPlot < gdi.Data.GetLength(1) + 1)
                     {
-                        pointsPerPlot = pointsPerPlot;
+                        pointsPerPlot = gdi.Data.GetLength(1) + 1;
                     }
                     ClearGraph();
                     DrawGraph(selectedItems, gdi);

@@ -69,10 +69,9 @@ namespace ZalroNo
         double oxygenLevel = 0.0;
         double vacuumLevel = 0.0;
         /// <summary>
-        /// This field is static, so every IOController instance shares it. A settling poll on one
-        /// controller can show a level stored by another.
+        /// Each controller keeps its own last level, which a settling poll shows.
         /// </summary>
-        static double oxygenLevelOld = 0.0;
+        double oxygenLevelOld = 0.0;
         double heliumLevel = 0.0;
         bool purgingOn = false;
         bool heliumDosingOn = false;
@@ -163,8 +162,11 @@ namespace ZalroNo
                 using (StreamReader sr = File.OpenText(path))
                 {
                     line = sr.ReadLine();
-                    // A missing or non-numeric second line throws out of the constructor.
+                    // A non-numeric second line throws out of the constructor. A missing or zero
+                    // one would rotate the log on every line, so it counts as 45000.
                     _MAX_LINE = Convert.ToInt32(sr.ReadLine());
+                    if (_MAX_LINE <= 0)
+                        _MAX_LINE = 45000;
                     sr.Close();
                     if (line != null && line.ToUpper() == "ON")
                     {
@@ -404,7 +406,8 @@ namespace ZalroNo
                 foreach (string s in sValues)
                 {
 
-                    if (!double.TryParse(s, out value))
+                    // The controller writes its numbers with a decimal point, whatever this machine's culture.
+                    if (!double.TryParse(s, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out value))
                         throw new Exception("Could not parse " + s + " into double");
 
                     outputList.Add(value);
@@ -707,10 +710,10 @@ namespace ZalroNo
 
                         // On a failed download, all threads are halted with HX before the
                         // exception is thrown.
-                        error = apiCommand("HX", out command);
-                        if (error != 0)
+                        long haltError = apiCommand("HX", out command);
+                        if (haltError != 0)
                         {
-                            throw new Exception(GError(error));
+                            throw new Exception(GError(haltError));
                         }
 
                         LogComm("<= " + command);
@@ -765,9 +768,9 @@ namespace ZalroNo
                     x = x.Trim();
                 }
 
-                // "-1.0000" is taken to mean that thread 1 is not running. An empty response
-                // counts as running.
-                return (x != "-1.0000");
+                // "-1.0000" is taken to mean that thread 1 is not running. An empty response (the
+                // command failed) counts as not running.
+                return (x != "-1.0000" && x != string.Empty);
             }
         }
 

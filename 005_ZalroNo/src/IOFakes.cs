@@ -70,7 +70,8 @@ namespace ZalroNo
                         return;
                     foreach (string variable in reading)
                     {
-                        data.Add(Convert.ToDouble(variable));
+                        // The files are written with a decimal point, whatever this machine's culture.
+                        data.Add(Convert.ToDouble(variable, System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
             }

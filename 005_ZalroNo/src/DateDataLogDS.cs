@@ -57,9 +57,10 @@ namespace ZalroNo
             Int32 seconds = (int)(lastDataPointDateTime - firstDataPointDateTime).TotalSeconds;
             seconds += lastCountTimeSeconds; 
 
-            // Throws when DataLog is empty; the interval always comes from the first session, even
-            // if later sessions used another one.
-            logTimeInterval = (DataLog.Rows[0] as DataLogDS.DataLogRow).LogTimeInterval;
+            // The interval always comes from the first session, even if later sessions used another
+            // one; a day with no sessions has no readings and keeps its interval.
+            if (DataLog.Rows.Count > 0)
+                logTimeInterval = (DataLog.Rows[0] as DataLogDS.DataLogRow).LogTimeInterval;
 
             if (seconds > 0)
             {

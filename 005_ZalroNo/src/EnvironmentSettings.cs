@@ -77,7 +77,6 @@ namespace ZalroNo
             heliumWeldInhibit = 5.0;
             heliumDisabled = false;
             heliumWeldInhibitIgnore = false;
-            heliumAlarmLevel = 0.0;
             heliumMaxPercent = 0;
 
             oxygenAlarmLevel2 = 10.0;
@@ -254,8 +253,8 @@ namespace ZalroNo
         }
 
         /// <summary>
-        /// Always returns a non-null EnvironmentSettings. When defaults are used, they are also
-        /// written to filePath.
+        /// Always returns a non-null EnvironmentSettings. When defaults are used because no file
+        /// exists, they are also written to filePath.
         /// </summary>
         public static EnvironmentSettings Deserialize(string filePath)
         {
@@ -288,19 +287,21 @@ namespace ZalroNo
             catch (Exception ex)
             {
                 // The error is only written to the console. The caller still receives a usable
-                // default object and cannot tell that its file was replaced.
+                // default object, and the file is left as it is.
                 Console.WriteLine(string.Format("[EnvironmentSettings.Deserialize()] Exception: "+ex.Message));
             }
             finally
             {
                 // This runs whether the file was missing, failed to parse or held no
-                // EnvironmentSettings. Defaults are then built and written back, so an unreadable
-                // file is overwritten and the caller never gets null. A failure inside Serialize
-                // here escapes to the caller, because the catch above has already run.
+                // EnvironmentSettings. Defaults are then built, so the caller never gets null; they
+                // are written only where no file exists, so a briefly locked or unreadable file
+                // keeps the user's settings. A failure inside Serialize here escapes to the
+                // caller, because the catch above has already run.
                 if (envSettings == null)
                 {
                     envSettings = new EnvironmentSettings();
-                    EnvironmentSettings.Serialize(filePath, envSettings);
+                    if (!File.Exists(filePath))
+                        EnvironmentSettings.Serialize(filePath, envSettings);
                 }
             }
             return envSettings;

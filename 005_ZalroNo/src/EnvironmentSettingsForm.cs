@@ -102,6 +102,7 @@ namespace ZalroNo
 				bool showAll = (iAccessLevel == (int) GloveboxAccessLevel.OLIS) || (iAccessLevel == (int) GloveboxAccessLevel.SERVICE);
 
 				oxygenGroupBox1.Visible = showAll ? oxygenModulePresent : false;
+				oxygenGroupBox2.Visible = showAll ? oxygenModulePresent : false;
                 heliumGroupBox.Visible = showAll ? heliumModulePresent : false;
  				moistureGroupBox.Visible = showAll;
                 // With helium dosing fitted, these setpoints drive filling. Otherwise the same
@@ -338,17 +339,14 @@ namespace ZalroNo
 				{
 					envSettings.MoistureWeldInhibit = (Double) moistureInhibitUpDown.Value;
 				}
-				envSettings.OxygenPurgeWithin = oxygenPurgeWithinCB.Checked;
                 envSettings.MoistureWeldInhibitIgnore = ckbIgnoreMoWI.Checked;
-                envSettings.OxygenWeldInhibitIgnore = ckbIgnoreO2WI1.Checked;
-                envSettings.OxygenWeldInhibitIgnore2 = ckbIgnoreO2WI2.Checked;
-                envSettings.HeliumDisabled = ckbDisableHe.Checked;
-                envSettings.HeliumWeldInhibitIgnore = ckbIgnoreHeWI.Checked;
                 
-                // Oxygen and helium values are copied only for groups visible when OK is pressed.
-                // Hidden sections keep their stored values.
+                // Oxygen and helium values and flags are copied only for groups visible when OK
+                // is pressed. Hidden sections keep their stored values.
                 if (oxygenGroupBox1.Visible)
 				{
+					envSettings.OxygenPurgeWithin = oxygenPurgeWithinCB.Checked;
+					envSettings.OxygenWeldInhibitIgnore = ckbIgnoreO2WI1.Checked;
 					envSettings.OxygenAlarmLevel = (Double) oxygenAlarmLevelUpDown.Value;
 					envSettings.OxygenPurgeOnSP = (Double) oxygenPurgeOnSPUpDown.Value;
 					envSettings.OxygenPurgeOffSP = (Double) oxygenPurgeOffSPUpDown.Value;
@@ -356,9 +354,15 @@ namespace ZalroNo
 					{
 						envSettings.OxygenWeldInhibit = (Double) oxygenInhibitUpDown.Value;
 					}
-					envSettings.OxygenAlarmLevel2 = (Double) oxygenAlarmLeve2lUpDown.Value;
 					envSettings.OxygenFillOnSP = (Double) oxygenFillOnSPUpDown.Value;
 					envSettings.OxygenFillOffSP = (Double) oxygenFillOffSPUpDown.Value;
+				}
+
+				// The percent group holds the second alarm, inhibit and ignore flag.
+				if (oxygenGroupBox2.Visible)
+				{
+					envSettings.OxygenWeldInhibitIgnore2 = ckbIgnoreO2WI2.Checked;
+					envSettings.OxygenAlarmLevel2 = (Double) oxygenAlarmLeve2lUpDown.Value;
 					if (isWelderPresent)
 					{
 						envSettings.OxygenWeldInhibit2 = (Double) oxygenInhibit2UpDown.Value;
@@ -367,6 +371,8 @@ namespace ZalroNo
 
 				if (heliumGroupBox.Visible)
 				{
+					envSettings.HeliumDisabled = ckbDisableHe.Checked;
+					envSettings.HeliumWeldInhibitIgnore = ckbIgnoreHeWI.Checked;
 					envSettings.HeliumAlarmLevel = (Double) heliumAlarmLevelUpDown.Value;
                     envSettings.HeliumFillOnSP = (Double)heliumFillOnSPUpDown.Value;
 					envSettings.HeliumFillOffSP = (Double) heliumFillOffSPUpDown.Value;

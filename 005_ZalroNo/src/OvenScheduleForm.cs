@@ -77,10 +77,12 @@ namespace ZalroNo
             this.OverTempAbortUpDown.Value = 5;
             // The oven type is selected before GetOvenType so that its SelectedIndexChanged
             // handler sets the zone labels and visibility first. The assignment index can only be
-            // chosen after GetOvenType has added items.
+            // chosen after GetOvenType has added items; without a readable settings file there are
+            // none, and OK then asks for an assignment.
             this.ovenTypecomboBox.SelectedItem = "Front Load";
             this.GetOvenType();
-            this.ovenAssignmentComboBox.SelectedIndex = 0;
+            if (this.ovenAssignmentComboBox.Items.Count > 0)
+                this.ovenAssignmentComboBox.SelectedIndex = 0;
 
             string pressTypeName= "";
             this.GetPressureTypeSetting(ref pressTypeName);
@@ -1122,8 +1124,12 @@ namespace ZalroNo
             this.duration = (double)this.durationUpDown.Value + (double)this.durationMUpDown.Value / 60;
 
             // The segment number comes from an editable text box and must parse as an Int32.
-            // Otherwise Convert.ToInt32 throws FormatException.
-            this.segIndex = System.Convert.ToInt32(this.txbSegNum.Text);
+            if (!int.TryParse(this.txbSegNum.Text, out this.segIndex))
+            {
+                MessageBox.Show("Please enter a segment number.", "ERROR");
+                this.txbSegNum.Focus();
+                return;
+            }
 
             this.condition = this.conditionComboBox.SelectedItem as string;
 

@@ -514,11 +514,13 @@ namespace ZalroNo
 		/// Copies list view row i into the i-th child segment row and renumbers both to i + 1, so
 		/// the list view order becomes the stored order. Rows are matched by position, never by
 		/// their old SegIndex, so the list view and GetSegmentRows must hold the same number of
-		/// items.
+		/// items. With no schedule selected (the list is empty) there is nothing to copy.
 		/// </summary>
 		private void copyFromListViewToOvenSchedule()
 		{
 			OvenScheduleDS.ScheduleRow scheduleRow = this.ovenScheduleDS.Schedule.FindByName(this.selectedOvenScheduleTextBox.Text);
+			if (scheduleRow == null)
+				return;
 			OvenScheduleDS.SegmentRow[] segmentRows = scheduleRow.GetSegmentRows();
 			double duration = 0;
 		
@@ -1479,15 +1481,17 @@ namespace ZalroNo
 
 		/// <summary>
 		/// SynchronizingObject runs this on the UI thread. It commits the typed text to Value, so
-		/// ValueChanged stores it in the row without waiting for the control to lose focus. The
-		/// designer enables the timer, so it also fires once after the form is built, then stops
-		/// itself.
+		/// ValueChanged stores it in the row without waiting for the control to lose focus; a
+		/// number out of range is held to the range, and text that is no number is left to the
+		/// control. The designer enables the timer, so it also fires once after the form is built,
+		/// then stops itself.
 		/// </summary>
 		private void SystemPumpDownTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			if (OverTempAbortUpDown.Text != string.Empty)
+			decimal typed;
+			if (decimal.TryParse(OverTempAbortUpDown.Text, out typed))
 			{
-				OverTempAbortUpDown.Value = Convert.ToDecimal(OverTempAbortUpDown.Text);
+				OverTempAbortUpDown.Value = Math.Min(Math.Max(typed, OverTempAbortUpDown.Minimum), OverTempAbortUpDown.Maximum);
 			}
 			SystemPumpDownTimer.Stop();
 		}
@@ -1495,6 +1499,7 @@ namespace ZalroNo
 		/// <summary>
 		/// Stores the chosen type in the current schedule row and redraws the segments with that
 		/// type's zone count. It also runs when UpdateSegmentListView selects a schedule's type.
+		/// With no schedule yet, the type is only kept in the box for New.
 		/// </summary>
 		private void ovenTypeComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -1503,6 +1508,8 @@ namespace ZalroNo
 			string tempsp = string.Empty;
 
 			OvenScheduleDS.ScheduleRow scheduleRow = this.ovenScheduleDS.Schedule.FindByName(this.selectedOvenScheduleTextBox.Text);
+			if (scheduleRow == null)
+				return;
 			scheduleRow.OvenType = ovenTypeComboBox.Text;
 
 			segmentListView.Items.Clear();

@@ -49,6 +49,8 @@ namespace ZalroNo
                    chamberRow.DoorOpenPressure, chamberRow.MaxTempSP, chamberRow.MaxHeliumPercent,  chamberRow.VacuumDuration,
                    chamberRow.maxOpeningDoorTemp, chamberRow.IOPosition,chamberRow.voltageAdj)
         {
+            // The main constructor takes no oxygen limit, so it is copied here.
+            this._MaxOxygenPercentage = chamberRow.MaxOxygenPercent;
         }
 
         /// <summary>

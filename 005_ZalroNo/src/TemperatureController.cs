@@ -72,6 +72,11 @@ namespace ZalroNo
     private bool TempFilteringOn;
 
     private Queue tcpData;
+    /// <summary>
+    /// Transaction id of the register read awaiting its reply: the register's address. A reply
+    /// with another id came too late for its own read (or answers a write) and is dropped.
+    /// </summary>
+    private ushort readID;
 
     /// <summary>
     /// Last accepted reading per sensor for FilterTemps; zero means no reading yet, so filtering is
@@ -336,9 +341,9 @@ namespace ZalroNo
             Thread.Sleep(1000);
             SendCommand(cmd);
           }
-          // Set once no exception occurred, even when the final echo never matched.
-          setpointcmd = cmd; //if no exceptions are thrown, 
-                              //the changes have been effective
+          // Set only when an echo matched, so an unverified send is not reported as applied.
+          if (Temperature_Receive == cmd.Substring(3, cmd.Length - 3))
+            setpointcmd = cmd;
         }
         catch (Exception ex)
         {
@@ -523,26 +528,26 @@ namespace ZalroNo
       }
       else
       {
-        ushort startAddressS1 = 1;
         byte channelS1 = Convert.ToByte(0);
         byte bytecountS1 = Convert.ToByte(2);
 
         try
         {
-          MBmaster.ReadInputRegister(startAddressS1, channelS1, (ushort)ANALOG_INPUT_MOD3_S1, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)ANALOG_INPUT_MOD3_S1, channelS1, (ushort)ANALOG_INPUT_MOD3_S1, (ushort)bytecountS1);
           // The response comes back through MBmaster_OnResponseData, which enqueues it; the 10 ms
           // pause gives it time to arrive, and if it hasn't, the previous value stays.
           Thread.Sleep(sleepTime);
 
-          // The queue is drained and the last value wins, so late replies from an earlier read
-          // can't shift onto the next sensor.
+          // The queue is drained and the last value wins. Each read has its sensor's register as
+          // its id and replies to an earlier read are dropped, so a late reply can't shift onto
+          // the next sensor.
           while (tcpData.Count > 0)
           {
             temps[0] = (int)tcpData.Dequeue();
             strTemps[0] = string.Format("{0:0000}", temps[0]);
           }
 
-          MBmaster.ReadInputRegister(startAddressS1, channelS1, (ushort)ANALOG_INPUT_MOD3_S2, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)ANALOG_INPUT_MOD3_S2, channelS1, (ushort)ANALOG_INPUT_MOD3_S2, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -551,7 +556,7 @@ namespace ZalroNo
             strTemps[1] = string.Format("{0:0000}", temps[1]);
           }
 
-          MBmaster.ReadInputRegister(startAddressS1, channelS1, (ushort)ANALOG_INPUT_MOD3_S3, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)ANALOG_INPUT_MOD3_S3, channelS1, (ushort)ANALOG_INPUT_MOD3_S3, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -562,7 +567,7 @@ namespace ZalroNo
 
           if (numberOfInputs > 3)  // check for 4th sensor.  S4 Modbus Register != 0.
           {
-            MBmaster.ReadInputRegister(startAddressS1, channelS1, (ushort)ANALOG_INPUT_MOD3_S4, (ushort)bytecountS1);
+            MBmaster.ReadInputRegister(readID = (ushort)ANALOG_INPUT_MOD3_S4, channelS1, (ushort)ANALOG_INPUT_MOD3_S4, (ushort)bytecountS1);
             Thread.Sleep(sleepTime);
 
             while (tcpData.Count > 0)
@@ -574,7 +579,7 @@ namespace ZalroNo
 
           if (numberOfInputs > 4)  // check for 5th sensor.  S5 Modbus Register != 0.
           {
-            MBmaster.ReadInputRegister(startAddressS1, channelS1, (ushort)ANALOG_INPUT_MOD6_S5, (ushort)bytecountS1);
+            MBmaster.ReadInputRegister(readID = (ushort)ANALOG_INPUT_MOD6_S5, channelS1, (ushort)ANALOG_INPUT_MOD6_S5, (ushort)bytecountS1);
             Thread.Sleep(sleepTime);
 
             while (tcpData.Count > 0)
@@ -622,13 +627,12 @@ namespace ZalroNo
       }
       else
       {
-        ushort startAddressS1 = 1;
         byte unitS1 = Convert.ToByte(0);
         byte bytecountS1 = Convert.ToByte(2);
 
         try
         {
-          MBmaster.ReadInputRegister(startAddressS1, unitS1, (ushort)SETPOINT_S1, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)SETPOINT_S1, unitS1, (ushort)SETPOINT_S1, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -636,7 +640,7 @@ namespace ZalroNo
             setpoints[0] = string.Format("{0:0000}", (int)tcpData.Dequeue());
           }
                     
-          MBmaster.ReadInputRegister(startAddressS1, unitS1, (ushort)SETPOINT_S2, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)SETPOINT_S2, unitS1, (ushort)SETPOINT_S2, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -644,7 +648,7 @@ namespace ZalroNo
             setpoints[1] = string.Format("{0:0000}", (int)tcpData.Dequeue());
           }
 
-          MBmaster.ReadInputRegister(startAddressS1, unitS1, (ushort)SETPOINT_S3, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)SETPOINT_S3, unitS1, (ushort)SETPOINT_S3, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -652,7 +656,7 @@ namespace ZalroNo
             setpoints[2] = string.Format("{0:0000}", (int)tcpData.Dequeue());
           }
 
-          MBmaster.ReadInputRegister(startAddressS1, unitS1, (ushort)SETPOINT_S4, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)SETPOINT_S4, unitS1, (ushort)SETPOINT_S4, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -660,7 +664,7 @@ namespace ZalroNo
             setpoints[3] = string.Format("{0:0000}", (int)tcpData.Dequeue());
           }
 
-          MBmaster.ReadInputRegister(startAddressS1, unitS1, (ushort)SETPOINT_S5, (ushort)bytecountS1);
+          MBmaster.ReadInputRegister(readID = (ushort)SETPOINT_S5, unitS1, (ushort)SETPOINT_S5, (ushort)bytecountS1);
           Thread.Sleep(sleepTime);
 
           while (tcpData.Count > 0)
@@ -793,7 +797,7 @@ namespace ZalroNo
       // becomes 151.
       Array.Reverse(read_val);
       return_val = Convert.ToInt32(BitConverter.ToSingle(read_val, 0));
-      if (tcpData != null) { tcpData.Enqueue(return_val); }
+      if (tcpData != null && ID == readID) { tcpData.Enqueue(return_val); }
       // Pumps the UI message loop from inside the callback.
       Application.DoEvents();
     }
@@ -812,9 +816,9 @@ namespace ZalroNo
       switch (exception)
       {
         // Exception code 1 enqueues -2 as a no-data reading instead of logging an error, so the
-        // waiting read records -2.
+        // waiting read records -2; after Close there is no queue.
         case 0x01: 
-          tcpData.Enqueue(-2);
+          if (tcpData != null && id == readID) { tcpData.Enqueue(-2); }
           break;
         case 0x02: exceptionMsg = "Modbus error: Illegal data adress!"; break;
         case 0x03: exceptionMsg = "Modbus error: Illegal data value!"; break;

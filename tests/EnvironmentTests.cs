@@ -47,6 +47,40 @@ namespace Tests
         }
 
         [Fact]
+        public void PercentOxygenGroupIsSavedOnOkAndHiddenBelowTheOlisLevel()
+        {
+            string path = Path.Combine(Folder, "GloveboxSettingsDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            // An oxygen analyser of the percent type, and a welder, so the percent group shows its alarm and inhibit.
+            File.WriteAllText(path, File.ReadAllText(path).Replace("Teledyne (PPM)", "Teledyne (%)").Replace("<WelderPresent>false", "<WelderPresent>true"));
+            try
+            {
+                EnvironmentSettings settings = EnvironmentSettings.Deserialize(Path.Combine(Folder, "EnvironmentSettings.xml"));
+                using (EnvironmentSettingsForm dialog = new EnvironmentSettingsForm(settings, (int)GloveboxAccessLevel.SERVICE))
+                {
+                    dialog.Show();
+                    FormDriver.Get<NumericUpDown>(dialog, "oxygenAlarmLeve2lUpDown").Value = 12.5m;
+                    FormDriver.Get<NumericUpDown>(dialog, "oxygenInhibit2UpDown").Value = 3.5m;
+                    FormDriver.Get<CheckBox>(dialog, "ckbIgnoreO2WI2").Checked = true;
+                    FormDriver.Click(dialog, "okButton_Click");
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+                Assert.Equal(new object[] { 12.5, 3.5, true }, new object[] { settings.OxygenAlarmLevel2, settings.OxygenWeldInhibit2, settings.OxygenWeldInhibitIgnore2 });
+
+                // An operator sees only the pressure limits.
+                using (EnvironmentSettingsForm dialog = new EnvironmentSettingsForm(settings, 1))
+                {
+                    dialog.Show();
+                    Assert.False(FormDriver.Get<GroupBox>(dialog, "oxygenGroupBox2").Visible);
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        [Fact]
         public void CalibrationDialogWritesOffsetsThatTheStatusScreenAppliesOnItsThirdTick()
         {
             string path = Path.Combine(Folder, "EnvCalibrationDS.xml");

@@ -143,6 +143,80 @@ namespace Tests
         }
 
         [Fact]
+        public void FirstOvenScheduleIsCreatedAfterChoosingItsOvenTypeAndTheEmptyListCloses()
+        {
+            string path = Path.Combine(Folder, "OvenScheduleDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            new OvenScheduleDS().WriteXml(path);
+            try
+            {
+                PumpDownAndOvenSettingsForm form = NewSettingsForm();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    FormDriver.Get<ComboBox>(form, "ovenTypeComboBox").SelectedItem = "3 Shelf";
+                    FormDriver.Click(form, "saveOvenScheduleButton_Click");
+                    closer.Answer(() => FormDriver.Click(form, "newOvenScheduleButton_Click"), On<OvenScheduleForm>(dialog =>
+                    {
+                        FormDriver.Get<TextBox>(dialog, "scheduleNameTextBox").Text = "First";
+                        FormDriver.Click(dialog, "okButton_Click");
+                    }));
+                    Assert.Empty(closer.Texts);
+                }
+                Assert.NotNull(ReadOven(path).Schedule.FindByName("First"));
+                form.Dispose();
+
+                new OvenScheduleDS().WriteXml(path);
+                form = NewSettingsForm();
+                FormDriver.Click(form, "closeButton_Click");
+                form.Dispose();
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        [Fact]
+        public void TypedOverTemperatureLimitIsHeldToItsRange()
+        {
+            PumpDownAndOvenSettingsForm form = NewSettingsForm();
+            NumericUpDown limit = FormDriver.Get<NumericUpDown>(form, "OverTempAbortUpDown");
+            System.Timers.Timer timer = FormDriver.Get<System.Timers.Timer>(form, "SystemPumpDownTimer");
+            limit.Text = "150";
+            timer.Start();
+            FormDriver.Call(form, "SystemPumpDownTimer_Elapsed", null, null);
+            Assert.Equal(100, limit.Value);
+            Assert.False(timer.Enabled);
+            limit.Text = "1x";
+            timer.Start();
+            FormDriver.Call(form, "SystemPumpDownTimer_Elapsed", null, null);
+            Assert.Equal(100, limit.Value);
+            Assert.False(timer.Enabled);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void NewOvenScheduleDialogOpensWithoutTheGloveboxSettingsFile()
+        {
+            string path = Path.Combine(Folder, "GloveboxSettingsDS.xml");
+            byte[] shipped = File.ReadAllBytes(path);
+            File.Delete(path);
+            try
+            {
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    OvenScheduleForm dialog = new OvenScheduleForm();
+                    Assert.Equal(0, FormDriver.Get<ComboBox>(dialog, "ovenAssignmentComboBox").Items.Count);
+                    dialog.Dispose();
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
+        [Fact]
         public void OvenScheduleDialogRefusesAZeroDurationForATimeSchedule()
         {
             string path = Path.Combine(Folder, "OvenScheduleDS.xml");
@@ -159,9 +233,13 @@ namespace Tests
                         FormDriver.Get<NumericUpDown>(dialog, "durationMUpDown").Value = 0;
                         FormDriver.Click(dialog, "okButton_Click");
                         Assert.Equal(DialogResult.None, dialog.DialogResult);
+                        FormDriver.Get<NumericUpDown>(dialog, "durationUpDown").Value = 1;
+                        FormDriver.Get<TextBox>(dialog, "txbSegNum").Text = "";
+                        FormDriver.Click(dialog, "okButton_Click");
+                        Assert.Equal(DialogResult.None, dialog.DialogResult);
                         FormDriver.Click(dialog, "cancelButton_Click");
                     }));
-                    Assert.Equal(new[] { "Segment duration cannot be zero!" }, closer.Texts);
+                    Assert.Equal(new[] { "Segment duration cannot be zero!", "Please enter a segment number." }, closer.Texts);
                 }
                 Assert.DoesNotContain("No Time", FormDriver.Get<ListBox>(form, "ovenSchedulesListBox").Items.Cast<object>());
                 Assert.Equal(shipped, File.ReadAllBytes(path));

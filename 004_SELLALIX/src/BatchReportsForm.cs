@@ -192,8 +192,7 @@ namespace SELLALIX
 
         /// <summary>
         /// Keeps only the newest few batch logs. The second line of BatchSettings.txt gives how
-        /// many to keep. If the file is missing or that line is not a number, index stays 0 and the
-        /// loop below deletes every .csv log.
+        /// many to keep. If the file is missing or that line is not a number, no log is deleted.
         /// </summary>
         private void CheckBatchLogFiles()
         {
@@ -204,13 +203,14 @@ namespace SELLALIX
                 using (StreamReader reader = File.OpenText(path))
                 {
                     reader.ReadLine();
-                    index = Convert.ToInt32(reader.ReadLine());
+                    index = int.Parse(reader.ReadLine());
                     reader.Close();
                 }
             }
             catch
             {
                 MessageBox.Show("Error attempting to write Batch Log File setting");
+                return;
             }
             string currentDirectory = Application.StartupPath + @"\Logs\Batch\";
             string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
@@ -232,7 +232,7 @@ namespace SELLALIX
         {
             try
             {
-                if (this.listBox1.SelectedItem.ToString().Length > 0)
+                if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                 {
                     bool flag = true;
                     // Keeps the time column's selection on the same row as the name.
@@ -285,7 +285,7 @@ namespace SELLALIX
                 if (this._deleted)
                 {
                     this._deleted = false;
-                    if (this.listBox1.SelectedItem.ToString().Length > 0)
+                    if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                     {
                         bool flag2 = true;
                         this.listBox2.SelectedIndex = this.listBox1.SelectedIndex;

@@ -1,11 +1,14 @@
 using System;
+using System.ComponentModel;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using MELDERIX_Database;
 using RalraRo;
 using SELLALIX;
 using Xunit;
+using ZalroNo;
 
 namespace Tests
 {
@@ -71,6 +74,58 @@ namespace Tests
             Assert.Equal("758T", FormDriver.Get<TextBox>(status, "rightVacPressureCurrTextBox").Text);
             Assert.Equal("33", FormDriver.Get<TextBox>(status, "leftOvenTemp1TextBox").Text);
             Assert.Equal("Clean", FormDriver.Get<TextBox>(status, "leftChamberStatusTextBox").Text);
+        }
+
+        [Fact]
+        public void EachOvenTakesTheTypeOfItsOwnSettingsRow()
+        {
+            // The shipped settings list the left, right and rear (Optional 1) ovens in that order, all "3 Shelf".
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GloveboxSettingsDS.xml");
+            string shipped = File.ReadAllText(path);
+            string[] types = { SM8000.leftOvenType, SM8000.rightOvenType, SM8000.rearOvenType };
+            try
+            {
+                Regex shelves = new Regex("3 Shelf");
+                File.WriteAllText(path, shelves.Replace(shelves.Replace(shipped, "2 Shelf", 1), "4 Shelf", 1));
+                new SM8000().IsSM8500WelderPresent();
+                Assert.Equal(new[] { "2 Shelf", "4 Shelf", "3 Shelf" }, new[] { SM8000.leftOvenType, SM8000.rightOvenType, SM8000.rearOvenType });
+            }
+            finally
+            {
+                File.WriteAllText(path, shipped);
+                SM8000.leftOvenType = types[0];
+                SM8000.rightOvenType = types[1];
+                SM8000.rearOvenType = types[2];
+            }
+        }
+
+        [Fact]
+        public void ALinkFailureBeforeTheStatusScreenShutsTheStartDown()
+        {
+            // Its timer would shut a status screen made by another test down on the failure.
+            System.Timers.Timer statusTimer = ReportTests.PauseStatusLogging();
+            bool failure = TemperatureController.CommOpenFailure;
+            TemperatureController.CommOpenFailure = true;
+            try
+            {
+                SM8000 main = new SM8000();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    FormDriver.Click(main, "SM8000_Load");
+                    Assert.Equal(new[] { "Application Error Detected, shutting down" }, closer.Texts);
+                }
+                CancelEventArgs closing = new CancelEventArgs();
+                FormDriver.Call(main, "SM8000_Closing", main, closing);
+                Assert.False(closing.Cancel);
+            }
+            finally
+            {
+                TemperatureController.CommOpenFailure = failure;
+                if (statusTimer != null)
+                {
+                    statusTimer.Enabled = true;
+                }
+            }
         }
     }
 }

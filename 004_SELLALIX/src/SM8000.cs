@@ -581,7 +581,10 @@ namespace SELLALIX
             if (TemperatureController.CommOpenFailure)
             {
                 MessageBox.Show("Application Error Detected, shutting down", "Critical Application Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                gloveboxStatusForm.GloveBoxStatusForm_Cleanup_OnClosing();
+                if (gloveboxStatusForm != null)
+                {
+                    gloveboxStatusForm.GloveBoxStatusForm_Cleanup_OnClosing();
+                }
                 Close();
             }
 
@@ -736,7 +739,7 @@ namespace SELLALIX
                             {
                                 leftTempControllerPresentInXml = (chamberConfigInfo.Position == "Left") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if(leftTempControllerPresentInXml)
+                            if((chamberConfigInfo.Position == "Left") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.leftOvenType = chamberConfigInfo.OvenType;
                             }
@@ -744,7 +747,7 @@ namespace SELLALIX
                             {
                                 rightTempControllerPresentInXml = (chamberConfigInfo.Position == "Right") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if(rightTempControllerPresentInXml)
+                            if((chamberConfigInfo.Position == "Right") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.rightOvenType = chamberConfigInfo.OvenType;
                             }
@@ -752,7 +755,7 @@ namespace SELLALIX
                             {
                                 rear1TempControllerPresentInXml = (chamberConfigInfo.Position == "Optional 1") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if (rear1TempControllerPresentInXml)
+                            if ((chamberConfigInfo.Position == "Optional 1") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.rearOvenType = chamberConfigInfo.OvenType;
                             }
@@ -761,7 +764,7 @@ namespace SELLALIX
                             {
                                 rear2TempControllerPresentInXml = (chamberConfigInfo.Position == "Optional 2") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if (rear2TempControllerPresentInXml)
+                            if ((chamberConfigInfo.Position == "Optional 2") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.rear2OvenType = chamberConfigInfo.OvenType;
                             }
@@ -770,7 +773,7 @@ namespace SELLALIX
                             {
                                 rear3TempControllerPresentInXml = (chamberConfigInfo.Position == "Optional 3") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if(rear3TempControllerPresentInXml)
+                            if((chamberConfigInfo.Position == "Optional 3") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.rear3OvenType = chamberConfigInfo.OvenType;
                             }
@@ -779,7 +782,7 @@ namespace SELLALIX
                             {
                                 rear4TempControllerPresentInXml = (chamberConfigInfo.Position == "Optional 4") & (chamberConfigInfo.Type == "Oven");
                             }
-                            if(rear4TempControllerPresentInXml)
+                            if((chamberConfigInfo.Position == "Optional 4") & (chamberConfigInfo.Type == "Oven"))
                             {
                                 SM8000.rear4OvenType = chamberConfigInfo.OvenType;
                             }
@@ -1038,9 +1041,10 @@ namespace SELLALIX
         //---------------------------------------------------------------------
         private void SM8000_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // When the status window's DialogResult is Abort it is left alone. Otherwise it is
-            // closed first, and a Cancel result on it keeps the main window open.
-            if(gloveboxStatusForm.DialogResult != DialogResult.Abort)
+            // When the status window was never created or its DialogResult is Abort it is left
+            // alone. Otherwise it is closed first, and a Cancel result on it keeps the main window
+            // open.
+            if(gloveboxStatusForm != null && gloveboxStatusForm.DialogResult != DialogResult.Abort)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 gloveboxStatusForm.Close();

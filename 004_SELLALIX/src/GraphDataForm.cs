@@ -1747,9 +1747,9 @@ namespace SELLALIX
                     graphDataDS = dateDataLogDS;
                 }
 
-                // Zero points means there is nothing to plot yet. The timer keeps running and
-                // retries.
-                if(0 == graphDataDS.PointsPerPlot)
+                // No loaded log, or zero points, means there is nothing to plot yet. The timer
+                // keeps running and retries.
+                if(null == graphDataDS || 0 == graphDataDS.PointsPerPlot)
                 {
                     return;
                 }

@@ -27,6 +27,8 @@ namespace SELLALIX
         {
             if (calculationThread == null)
             {
+                // A thread stopped before leaves the stop flag set, which would end the new worker.
+                stoppingThread = false;
                 calculationThread = new System.Threading.Thread(new ThreadStart(CalculationThreadFunction));
                 calculationThread.Name = "Calculation Thread Function";
                 calculationThread.IsBackground = true;
@@ -90,8 +92,10 @@ namespace SELLALIX
 
             this.selectedLevelDataIndexes = selectedLevelDataIndexes;
 
-            // The wait event auto-resets, so each Set wakes the worker for exactly one
-            // calculation.
+            // Marked in progress before the signal, so a request that follows before the worker
+            // has woken waits for this calculation instead of replacing its data set. The wait
+            // event auto-resets, so each Set wakes the worker for exactly one calculation.
+            calculationInProgress = true;
             startCalculationEvent.Set();
             return true;
         }
@@ -210,15 +214,14 @@ namespace SELLALIX
                                         if (firstDataPointIndex >= 0)
                                         {
                                             newData[lvlDataIndex, firstDataPointIndex] = level;
-                                            // When readings are further apart than one slot, only
-                                            // the two slots next to the known points get the
-                                            // average of both readings; slots in between keep
-                                            // their earlier value.
+                                            // When readings are further apart than one slot, the
+                                            // slots between the known points get the average of
+                                            // both readings.
                                             if (lastDataPointIndex > firstDataPointIndex + 1)
                                             {
                                                 level = (level + newData[lvlDataIndex, lastDataPointIndex]) / 2;
-                                                newData[lvlDataIndex, firstDataPointIndex + 1] = level;
-                                                newData[lvlDataIndex, lastDataPointIndex - 1] = level;
+                                                for (int slot = firstDataPointIndex + 1; slot < lastDataPointIndex; ++slot)
+                                                    newData[lvlDataIndex, slot] = level;
                                             }
                                         }
 
@@ -294,13 +297,15 @@ namespace SELLALIX
                         if (!abortCalculation)
                         {
                             graphDataInfo.Data = newData;
-                            graphDataInfo.DisplayStartTime = logTime1;
+                            // The start is the time of slot 0, counted back from the newest
+                            // reading at the right end, as the slots were.
+                            graphDataInfo.DisplayStartTime = logLastTime - System.TimeSpan.FromSeconds((pointsPerPlot - 1) * dateDataLogDS.LogTimeInterval);
                             graphDataInfo.TimeInterval = System.TimeSpan.FromSeconds(dateDataLogDS.LogTimeInterval);
 
-                            // When today's log is shown, the start time is clamped so only the
-                            // newest 150 intervals are displayed, matching the 150-point cap on
+                            // When today's log is shown, the start time is clamped to slot 0 so
+                            // only the newest points are displayed, matching the 150-point cap on
                             // pointsPerPlot.
-                            int pointsPerPlotSeconds = 150 * dateDataLogDS.LogTimeInterval;
+                            int pointsPerPlotSeconds = (pointsPerPlot - 1) * dateDataLogDS.LogTimeInterval;
                             if (logTime1 < (logLastTime - System.TimeSpan.FromSeconds(pointsPerPlotSeconds)) && GraphDataForm.isDataLogToday)
                                 graphDataInfo.DisplayStartTime = logLastTime - System.TimeSpan.FromSeconds(pointsPerPlotSeconds);
                         }
@@ -313,6 +318,9 @@ namespace SELLALIX
                 }
                 finally
                 {
+                    // An aborted calculation leaves no half-filled result to be handed out.
+                    if (abortCalculation)
+                        graphDataInfo = null;
                     // Always cleared, even on exception or continue, so StartNewCalculation never
                     // waits forever.
                     calculationInProgress = false;

@@ -185,8 +185,10 @@ namespace SELLALIX
                 }
                 Cursor.Current = Cursors.Default;
             }
-            catch
+            catch (Exception exception)
             {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(exception.Message);
             }
         }
 
@@ -428,13 +430,14 @@ namespace SELLALIX
             // Constraints stay off while the rows are added. The finally block turns them back on,
             // which checks the loaded rows and can throw into the selection handler.
             this.batchDS.EnforceConstraints = false;
+            StreamReader reader = null;
             try
             {
                 string path = Application.StartupPath + @"\Logs\Batch\" + batchID + ".CSV";
                 char[] separator = new char[] { '=' };
                 char[] fieldSeparator = new char[] { ',' };
                 string line = string.Empty;
-                StreamReader reader = new StreamReader(path);
+                reader = new StreamReader(path);
                 // Only the text between the first and second '=' is kept, so a header value that
                 // itself contains '=' is cut short.
                 string[] strArray = reader.ReadLine().Split(separator);
@@ -612,6 +615,10 @@ namespace SELLALIX
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 this.batchDS.EnforceConstraints = true;
             }
         }
@@ -625,12 +632,13 @@ namespace SELLALIX
             this.moistureBatchDS = null;
             this.moistureBatchDS = new MoistureBatch();
             this.moistureBatchDS.EnforceConstraints = false;
+            StreamReader reader = null;
             try
             {
                 string path = Application.StartupPath + @"\Logs\Batch\" + moistureBatchID + ".CSV";
                 char[] separator = new char[] { '=' };
                 string str = string.Empty;
-                StreamReader reader = new StreamReader(path);
+                reader = new StreamReader(path);
                 string[] strArray = reader.ReadLine().Split(separator);
                 string str2 = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
@@ -654,6 +662,10 @@ namespace SELLALIX
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 this.moistureBatchDS.EnforceConstraints = true;
             }
         }

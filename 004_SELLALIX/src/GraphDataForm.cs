@@ -908,11 +908,12 @@ namespace SELLALIX
                 {
                     int index = item.LastIndexOf(Path.DirectorySeparatorChar);
                     // The cut drops the backslash and the four characters of ".xml". For
-                    // "Log-July-26-2013.xml", the 20 characters after the backslash become 16.
-                    string date = item.Substring(index + 1, item.Length - index - 5); // date = Log-July-26-2013
+                    // "March 05.xml", the 12 characters after the backslash become 8.
+                    string date = item.Substring(index + 1, item.Length - index - 5); // date = March 05
 
                     dateListBox.Items.Add(date);
-                    if (date.EndsWith(DateTime.Today.Date.Day.ToString()))
+                    // Log names end with the day in two digits.
+                    if (date.EndsWith(DateTime.Today.Date.Day.ToString("00")))
                     {
                         dateListBox.SelectedIndex = i;
                     }
@@ -2231,11 +2232,13 @@ namespace SELLALIX
                         // FileMode.Create overwrites an existing file. FileShare.None makes the
                         // open fail if another program holds the file, and the catch reports that.
                         // Closing the writer also closes the stream.
-                        FileStream stream5 = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                        StreamWriter writer = new StreamWriter(stream5);
-                        writer.Write(stringBuilder.ToString());
-                        writer.Flush();
-                        writer.Close();
+                        using (FileStream stream5 = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                        using (StreamWriter writer = new StreamWriter(stream5))
+                        {
+                            writer.Write(stringBuilder.ToString());
+                            writer.Flush();
+                            writer.Close();
+                        }
                     }
                 }
             }
@@ -2367,6 +2370,7 @@ namespace SELLALIX
                 graph.DrawToBitmap(bitmap, graph.Bounds);
                 string fileName = Application.StartupPath + "\\\\Logs\\\\Graph Images\\\\" + dateListBox.SelectedItem + "-" + year + ".jpg";
                 bitmap.Save(Path.GetFullPath(fileName), System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmap.Dispose();
                 // Starting a folder path opens it in the shell's file browser.
                 Process.Start(Application.StartupPath + "\\\\Logs\\\\Graph Images\\\\");
             }

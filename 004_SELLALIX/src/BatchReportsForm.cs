@@ -185,15 +185,16 @@ namespace SELLALIX
                 }
                 Cursor.Current = Cursors.Default;
             }
-            catch
+            catch (Exception exception)
             {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(exception.Message);
             }
         }
 
         /// <summary>
         /// Keeps only the newest few batch logs. The second line of BatchSettings.txt gives how
-        /// many to keep. If the file is missing or that line is not a number, index stays 0 and the
-        /// loop below deletes every .csv log.
+        /// many to keep. If the file is missing or that line is not a number, no log is deleted.
         /// </summary>
         private void CheckBatchLogFiles()
         {
@@ -204,13 +205,14 @@ namespace SELLALIX
                 using (StreamReader reader = File.OpenText(path))
                 {
                     reader.ReadLine();
-                    index = Convert.ToInt32(reader.ReadLine());
+                    index = int.Parse(reader.ReadLine());
                     reader.Close();
                 }
             }
             catch
             {
                 MessageBox.Show("Error attempting to write Batch Log File setting");
+                return;
             }
             string currentDirectory = Application.StartupPath + @"\Logs\Batch\";
             string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
@@ -232,7 +234,7 @@ namespace SELLALIX
         {
             try
             {
-                if (this.listBox1.SelectedItem.ToString().Length > 0)
+                if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                 {
                     bool flag = true;
                     // Keeps the time column's selection on the same row as the name.
@@ -285,7 +287,7 @@ namespace SELLALIX
                 if (this._deleted)
                 {
                     this._deleted = false;
-                    if (this.listBox1.SelectedItem.ToString().Length > 0)
+                    if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                     {
                         bool flag2 = true;
                         this.listBox2.SelectedIndex = this.listBox1.SelectedIndex;
@@ -428,13 +430,14 @@ namespace SELLALIX
             // Constraints stay off while the rows are added. The finally block turns them back on,
             // which checks the loaded rows and can throw into the selection handler.
             this.batchDS.EnforceConstraints = false;
+            StreamReader reader = null;
             try
             {
                 string path = Application.StartupPath + @"\Logs\Batch\" + batchID + ".CSV";
                 char[] separator = new char[] { '=' };
                 char[] fieldSeparator = new char[] { ',' };
                 string line = string.Empty;
-                StreamReader reader = new StreamReader(path);
+                reader = new StreamReader(path);
                 // Only the text between the first and second '=' is kept, so a header value that
                 // itself contains '=' is cut short.
                 string[] strArray = reader.ReadLine().Split(separator);
@@ -612,6 +615,10 @@ namespace SELLALIX
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 this.batchDS.EnforceConstraints = true;
             }
         }
@@ -625,12 +632,13 @@ namespace SELLALIX
             this.moistureBatchDS = null;
             this.moistureBatchDS = new MoistureBatch();
             this.moistureBatchDS.EnforceConstraints = false;
+            StreamReader reader = null;
             try
             {
                 string path = Application.StartupPath + @"\Logs\Batch\" + moistureBatchID + ".CSV";
                 char[] separator = new char[] { '=' };
                 string str = string.Empty;
-                StreamReader reader = new StreamReader(path);
+                reader = new StreamReader(path);
                 string[] strArray = reader.ReadLine().Split(separator);
                 string str2 = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
@@ -654,6 +662,10 @@ namespace SELLALIX
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 this.moistureBatchDS.EnforceConstraints = true;
             }
         }

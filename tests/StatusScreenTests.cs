@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SELLALIX;
@@ -184,6 +185,101 @@ namespace Tests
                 FormDriver.Call(status, "reloadOvenListBox", left);
                 FormDriver.Call(status, "reloadOvenListBox", right);
             }
+        }
+
+        [Fact]
+        public void OvenPressureInBarIsScaledToMbarOnce()
+        {
+            // A reading of 1 Torr is 1330 uBar on the 2600 uBar range; in Torr, 1000 mT on the 2000 mT range.
+            FieldInfo unit = typeof(GloveboxStatusForm).GetField("pressureTypeName", BindingFlags.Instance | BindingFlags.NonPublic);
+            string saved = (string)unit.GetValue(status);
+            try
+            {
+                foreach (string type in new[] { "Bar", "Torr" })
+                {
+                    unit.SetValue(status, type);
+                    object[] args = { left, 1.0, null, 0, 0 };
+                    FormDriver.Call(status, "CalculateOvenPressure", args);
+                    Assert.Equal(type == "Bar" ? new object[] { "uBar", 2600, 1330 } : new object[] { "mT", 2000, 1000 }, new[] { args[2], args[3], args[4] });
+                }
+            }
+            finally
+            {
+                unit.SetValue(status, saved);
+            }
+        }
+
+        [Fact]
+        public void HeliumGaugeFollowsAReadingFromBelowOneToAboveTenPercent()
+        {
+            // Helium is (10 / 4) * (ANA[3] - 1) percent: 1.2 gives 0.5 %, 6 gives 12.5 %.
+            string fake = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FakeANAData.csv");
+            string saved = File.ReadAllText(fake);
+            IOController io = FormDriver.Get<IOController>(status, "ioController");
+            NineRays.Win.Widgets.AdvancedThermometer gauge = FormDriver.Get<NineRays.Win.Widgets.AdvancedThermometer>(status, "heliumLevel");
+            try
+            {
+                foreach (string reading in new[] { "1.2", "6" })
+                {
+                    string[] values = saved.Trim().Split(',');
+                    values[3] = reading;
+                    File.WriteAllText(fake, string.Join(",", values) + "\n");
+                    for (int i = 0; i < 30 && Math.Abs(io.HeliumLevel - (10 / 4.0) * (double.Parse(reading) - 1)) > 0.01; i++)
+                        Thread.Sleep(100);
+                    FormDriver.Call(status, "UpdateEnclosureOnTimer");
+                }
+                Assert.Equal(new[] { 25, 12 }, new[] { gauge.Maximum, gauge.Value });
+            }
+            finally
+            {
+                File.WriteAllText(fake, saved);
+            }
+        }
+
+        // A second status screen, built in an application domain of its own, on a changed settings file.
+        public class Startup : MarshalByRefObject
+        {
+            public string[] Build()
+            {
+                using (new DialogCloser())
+                {
+                    GloveboxStatusForm screen = GloveboxStatusForm.GetInstance();
+                    FormDriver.Get<System.Timers.Timer>(screen, "SystemStatusTimer").Enabled = false;
+                    OvenRegion leftOven = FormDriver.Get<OvenRegion>(screen, "leftOven");
+                    return new[] { leftOven.chamberInfo == null ? null : leftOven.chamberInfo.Position, screen.Text };
+                }
+            }
+        }
+
+        private static string[] StartOn(string settings)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GloveboxSettingsDS.xml");
+            string saved = File.ReadAllText(file);
+            try
+            {
+                if (settings == null)
+                    File.Delete(file);
+                else
+                    File.WriteAllText(file, settings);
+                AppDomain domain = AppDomain.CreateDomain("status " + DateTime.Now.Ticks, null, AppDomain.CurrentDomain.SetupInformation);
+                return ((Startup)domain.CreateInstanceAndUnwrap(typeof(Startup).Assembly.FullName, typeof(Startup).FullName)).Build();
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
+        }
+
+        [Fact]
+        public void TheScreenStartsWithoutItsSettingsFileOrWithAChamberOfAnUnknownPosition()
+        {
+            // Without settings no chamber is configured; a row of an unknown position is passed over, the others kept.
+            Assert.Null(StartOn(null)[0]);
+            string settings = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GloveboxSettingsDS.xml"));
+            int first = settings.IndexOf("<Chamber>");
+            string unknown = settings.Substring(first, settings.IndexOf("</Chamber>") + "</Chamber>".Length - first)
+                .Replace("<Position>Left</Position>", "<Position>Optional 9</Position>");
+            Assert.Equal("Left", StartOn(settings.Insert(first, unknown + "\n  "))[0]);
         }
 
         [Fact]

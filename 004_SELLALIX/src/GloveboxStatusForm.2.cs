@@ -85,9 +85,8 @@ namespace SELLALIX
             {
                 SplashForm.UpdateProgress("Connecting to Controller (" + glovebox.sController1IPAddress + ")...", true);
                 // Both IOControllers are built before the settings values below are pushed into
-                // them. ReadSystemConfigInfo and InitializeMain run earlier, and any exception
-                // they log goes through ioController, which has not been assigned yet at that
-                // point.
+                // them. ReadSystemConfigInfo and InitializeMain run earlier, while ioController
+                // is not assigned yet, so an exception there goes unlogged.
                 ioController = new IOController(1, glovebox.sController1IPAddress, glovebox.bDisableController);
 
                 SplashForm.UpdateProgress("Connecting to Controller (" + glovebox.sController2IPAddress + ")...", true);
@@ -437,7 +436,8 @@ namespace SELLALIX
             }
             catch (Exception ex1)
             {
-                ioController.LogMsg(string.Format("[InitializeMain()] Exception0: {0}", ex1.Message));
+                if (ioController != null)
+                    ioController.LogMsg(string.Format("[InitializeMain()] Exception0: {0}", ex1.Message));
             }
             #endregion
             #region Initialize PumpDown Schedule DataSet
@@ -453,7 +453,8 @@ namespace SELLALIX
             }
             catch (Exception ex2)
             {
-                ioController.LogMsg(string.Format("[InitializeMain()] Exception1: {0}", ex2.Message));
+                if (ioController != null)
+                    ioController.LogMsg(string.Format("[InitializeMain()] Exception1: {0}", ex2.Message));
             }
             #endregion
             return true;
@@ -602,9 +603,8 @@ namespace SELLALIX
                                     row.MaxOpeningTemp = "150";
                                 }
                                 oven = null;
-                                // Position text must match exactly. Any other value leaves oven
-                                // null, and the next dereference throws and ends the whole
-                                // settings read.
+                                // Position text must match exactly. A row with any other value
+                                // is skipped.
                                 if (row.Position == "Left")
                                 {
                                     oven = leftOven;
@@ -628,6 +628,10 @@ namespace SELLALIX
                                 if (row.Position == "Optional 4")
                                 {
                                     oven = rear4Oven;
+                                }
+                                if (oven == null)
+                                {
+                                    continue;
                                 }
 
                                 // Two rows with the same Position overwrite each other, and the
@@ -659,7 +663,10 @@ namespace SELLALIX
             }
             catch (Exception ex4)
             {
-                ioController.LogMsg(string.Format("[ReadSystemConfigInfo()] Exception1: {0}", ex4.Message));
+                // The controllers are built after the settings are read, so there may be no log
+                // yet.
+                if (ioController != null)
+                    ioController.LogMsg(string.Format("[ReadSystemConfigInfo()] Exception1: {0}", ex4.Message));
             }
             #endregion
         }
@@ -696,7 +703,8 @@ namespace SELLALIX
             {
                 // A read failure is only logged. The DataSet may be left cleared, and the ovens
                 // are not flagged to reload.
-                ioController.LogMsg(string.Format("[ReloadScheduleDS(File: {0})] Exception: {1}", scheduleFilePath, ex.Message));
+                if (ioController != null)
+                    ioController.LogMsg(string.Format("[ReloadScheduleDS(File: {0})] Exception: {1}", scheduleFilePath, ex.Message));
             }
         }
         #endregion

@@ -788,15 +788,15 @@ namespace SELLALIX
                 }
                 else
                 {
+                    // The maximum is raised before Value is set, so that coming from the 0 to 10
+                    // scale a reading above 10 fits.
+                    heliumLevel.Maximum                 = 25;
                     heliumLevel.Value = (int)(ioController.HeliumLevel + dHeliumOffset);
                     heliumLevelPercentMaxLabel.Text     = "25";
                     heliumLevelPercentHighLabel.Text    = "20";
                     heliumLevelPercentMidHighLabel.Text = "15";
                     heliumLevelPercentMidLowLabel.Text  = "10";
                     heliumLevelPercentLowLabel.Text     = " 5";
-                    // The maximum is raised after Value is set. Coming from the 0 to 10 scale, a
-                    // reading above 10 is assigned while the maximum is still 10 and throws.
-                    heliumLevel.Maximum                 = 25;
                 }
 
                 if (!ioController.IsConnected)

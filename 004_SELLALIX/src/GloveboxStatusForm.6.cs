@@ -933,9 +933,9 @@ namespace SELLALIX
             double dPressure;
             if (pressureTypeName == "Bar")
             {
-                // In Bar mode dPressure is already scaled, and the unit branches below scale by
-                // CHAMBER_MBARPRESS_FACTOR again.
-                dPressure = (pressure * CHAMBER_MBARPRESS_FACTOR) + oven.vaccumPressureOffset;
+                // The ranges below are chosen in Torr and scaled to mbar by the unit branches, so
+                // the offset, which is in mbar in Bar mode, is taken back to Torr.
+                dPressure = pressure + (oven.vaccumPressureOffset / CHAMBER_MBARPRESS_FACTOR);
             }
             else
             {

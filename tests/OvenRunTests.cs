@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Timers;
 using System.Windows.Forms;
 using SELLALIX;
 using WatlowServer;
@@ -92,6 +96,57 @@ namespace Tests
                 }
             }
 
+            // The values of the controller's ARRS elements.
+            public double[] Arrs(params int[] indices)
+            {
+                IOController io = FormDriver.Get<IOController>(status, "ioController");
+                return indices.Select(i =>
+                {
+                    string reply;
+                    io.DMCCommand("MG ARRS[" + i + "]", out reply);
+                    return double.Parse(reply.Split('\r')[0].Trim(), CultureInfo.InvariantCulture);
+                }).ToArray();
+            }
+
+            // Start Oven on the left oven with a batch id too long for a file name, so its batch log cannot be opened;
+            // returns the messages shown, the start button's text and whether the oven runs.
+            public List<string> StartWithBatchId(string batch)
+            {
+                left.UI.ovenScheduleCombobox.SelectedItem = "Quick Time Test";
+                List<string> shown = DialogCloser.Show(() => FormDriver.Click(status, "leftOvenStartButton_Click"), On<OvenRunInfoForm>(form =>
+                {
+                    FormDriver.Get<TextBox>(form, "batchIDTextBox").Text = batch;
+                    FormDriver.Get<TextBox>(form, "operatorTextBox").Text = "op1";
+                    FormDriver.Click(form, "okButton_Click");
+                }));
+                shown.Add(FormDriver.Get<Button>(status, "leftOvenStartButton").Text);
+                shown.Add(left.ovenStatus.Started.ToString());
+                return shown;
+            }
+
+            // Switches the left dry pump on and off over several ticks, then on; returns the number of handlers on the
+            // pump's timeout timer then and after the pump is switched off again.
+            public int[] PumpTimerHandlers()
+            {
+                int[] counts = new int[2];
+                foreach (bool on in new[] { true, false, true, false, true, false })
+                {
+                    left.setDryVacuumPump(on);
+                    FormDriver.Call(status, "UpdatePumpDownOnTimer", left);
+                    ElapsedEventHandler handlers = FormDriver.Get<ElapsedEventHandler>(left.vacTimer, "onIntervalElapsed");
+                    counts[on ? 0 : 1] = handlers == null ? 0 : handlers.GetInvocationList().Length;
+                }
+                return counts;
+            }
+
+            // Sets a segment's temperature and vacuum set points.
+            public void SetSegment(string schedule, int index, string tempSP, double vacuumSP)
+            {
+                OvenScheduleDS.SegmentRow segment = FormDriver.Get<OvenScheduleDS>(status, "ovenScheduleDS").Schedule.FindByName(schedule).GetSegmentRows()[index];
+                segment.TempSP = tempSP;
+                segment.VacuumSP = vacuumSP;
+            }
+
             // Starts the left oven on the schedule, its segments made hours long each, with the batch id; ticks the
             // screen until the run ends. Returns the messages and segment texts shown, then the batch CSV's lines.
             public List<string> Run(string schedule, double hours, string batch)
@@ -132,6 +187,38 @@ namespace Tests
             Assert.Matches("^1,.*,50$", run[9]);
             Assert.Matches("^2,.*,60$", run[run.Count - 3]);
             Assert.Equal(new[] { "END", "CYCLE COMPLETED" }, run.GetRange(run.Count - 2, 2));
+        }
+
+        [Fact]
+        public void TheLeftOvensPumpDownSettingsGoToItsOwnArrayElements()
+        {
+            // Left 22, 23, 25; right 32, 33, 35: vacuum timeout 10 min, door-open pressure log10(700) + 6, backfill 5 min.
+            double[] arrs = glovebox.Screen.Arrs(22, 23, 25, 32, 33, 35);
+            Assert.Equal(new[] { 600000, 8.845, 300000, 600000, 8.845, 300000 }, arrs.Select(a => Math.Round(a, 3)).ToArray());
+        }
+
+        [Fact]
+        public void AStartThatFailsLeavesTheOvenStopped()
+        {
+            Assert.Equal(new[] { "Start Oven", "False" }, glovebox.Screen.StartWithBatchId(new string('B', 300)));
+        }
+
+        [Fact]
+        public void ThePumpTimeoutTimerKeepsOneHandlerWhileThePumpIsOn()
+        {
+            Assert.Equal(new[] { 1, 0 }, glovebox.Screen.PumpTimerHandlers());
+        }
+
+        [Fact]
+        public void AVacuumSegmentThatCoolsDownGetsItsSetPointsBackOnceReached()
+        {
+            // Vacuum Bake: 125, then 100 under vacuum (a cooldown), then 40, one set point for every zone; the pressure
+            // set points are met at once. Each cooldown runs on zero set points until the zones are cool enough.
+            for (int i = 0; i < 3; i++)
+                glovebox.Screen.SetSegment("Vacuum Bake", i, new[] { "125", "100", "40" }[i], 1000);
+            List<string> run = glovebox.Screen.Run("Vacuum Bake", 0.002, "VAC" + DateTime.Now.Ticks);
+            Assert.Equal(new[] { "1 of 3", "2 of 3", "3 of 3", "Ready" }, run.GetRange(0, 4));
+            Assert.Contains(run, line => Regex.IsMatch(line, "^2,.*,100$"));
         }
 
         [Fact]

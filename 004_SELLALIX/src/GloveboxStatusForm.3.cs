@@ -439,8 +439,9 @@ namespace SELLALIX
         }
 
         /// <summary>
-        /// Always returns five slots, and any slots without a token stay 0. More than five tokens
-        /// throws IndexOutOfRangeException, and a non-numeric token throws FormatException.
+        /// Always returns five slots. A single value stands for every zone, as OvenStatus.TempSP
+        /// reads it; in a list, slots without a token stay 0. More than five tokens throws
+        /// IndexOutOfRangeException, and a non-numeric token throws FormatException.
         /// </summary>
         private int[] GetSetpoints(String temps)
         {
@@ -452,6 +453,10 @@ namespace SELLALIX
             for (int i = 0; i < tokens.Length; i++)
             {
                 temp[i] = Convert.ToInt32(tokens[i]);
+            }
+            if (tokens.Length == 1)
+            {
+                temp = new int[] { temp[0], temp[0], temp[0], temp[0], temp[0] };
             }
             return temp;
         }

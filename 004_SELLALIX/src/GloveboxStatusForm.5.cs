@@ -209,7 +209,7 @@ namespace SELLALIX
 
             Chamber c = oven.chamber;
            
-            Action<object, ElapsedEventArgs> vacAction = this.getObjectBasedOnOven<Action<object, ElapsedEventArgs>>(oven, this.leftVacTimer_Elapsed, this.rightVacTimer_Elapsed, this.rear1VacTimer_Elapsed, this.rear2VacTimer_Elapsed, this.rear3VacTimer_Elapsed, this.rear4VacTimer_Elapsed);
+            ElapsedEventHandler vacAction = this.getObjectBasedOnOven<ElapsedEventHandler>(oven, this.leftVacTimer_Elapsed, this.rightVacTimer_Elapsed, this.rear1VacTimer_Elapsed, this.rear2VacTimer_Elapsed, this.rear3VacTimer_Elapsed, this.rear4VacTimer_Elapsed);
             // Pump schedule changes are blocked while the inner door is moving.
             oven.UI.pumpScheduleCombobox.Enabled = !c.InnerDoorBusy;
             
@@ -352,7 +352,7 @@ namespace SELLALIX
         /// runs while the dry pump is on and stops when the pump is off or a running oven is
         /// backfilling.
         /// </summary>
-        private void checkVacuumPump(OvenRegion oven, Action<object, ElapsedEventArgs> vacAction) {
+        private void checkVacuumPump(OvenRegion oven, ElapsedEventHandler vacAction) {
             String sValue = string.Empty;
 
             string dryvacuumstate = oven.cmds.STS_DRY_VACUUM_PUMP;
@@ -402,7 +402,7 @@ namespace SELLALIX
                 if (oven.vacTimer.Enabled) {
                     // The handler is removed together with disabling the timer, and added only
                     // when enabling it, so at most one handler stays attached per start.
-                    oven.vacTimer.Elapsed -= new ElapsedEventHandler(vacAction);
+                    oven.vacTimer.Elapsed -= vacAction;
                     oven.vacTimer.Enabled = false;
                 }
                 return;
@@ -413,12 +413,12 @@ namespace SELLALIX
                     // The interval is VacuumTimeout in minutes, converted to milliseconds. For
                     // example, 10 gives 600000.
                     oven.vacTimer.Interval = (60000 * Convert.ToInt32(oven.chamberInfo.VacuumTimeout));
-                    oven.vacTimer.Elapsed += new ElapsedEventHandler(vacAction);
+                    oven.vacTimer.Elapsed += vacAction;
                     oven.vacTimer.Enabled = true;
                 }
             }
             else if (oven.vacTimer.Enabled) { // If off, Enable vacTimer
-                oven.vacTimer.Elapsed -= new ElapsedEventHandler(vacAction);
+                oven.vacTimer.Elapsed -= vacAction;
                 oven.vacTimer.Enabled = false;
             }
         }
@@ -427,7 +427,7 @@ namespace SELLALIX
         /// Runs when the pump has been on for the full vacuum timeout. If backfill is already on,
         /// the timer is stopped and the pump is left to the controller.
         /// </summary>
-        private void vacTimerElapsed( OvenRegion oven, Action<object, ElapsedEventArgs> vacAction){
+        private void vacTimerElapsed( OvenRegion oven, ElapsedEventHandler vacAction){
             Chamber c = oven.chamber;
             string backfillstate = oven.cmds.STS_BACKFILL;
             string dryvacpumpoffcmd = oven.cmds.CMD_DRY_VACUUM_PUMP_OFF;
@@ -440,7 +440,7 @@ namespace SELLALIX
                 if (oven.ovenStatus == null) {
                     if (isbackfillon) {
                         oven.vacTimer.Enabled = false;
-                        oven.vacTimer.Elapsed -= new ElapsedEventHandler(vacAction);
+                        oven.vacTimer.Elapsed -= vacAction;
                         return;
                     }
                 }
@@ -448,7 +448,7 @@ namespace SELLALIX
                     // If there are running oven schedules, then check if the backfill flag on, no need to turn off drypump
                     if (isbackfillon) {
                         oven.vacTimer.Enabled = false;
-                        oven.vacTimer.Elapsed -= new ElapsedEventHandler(vacAction);
+                        oven.vacTimer.Elapsed -= vacAction;
                         return;
                     }
                 }
@@ -769,7 +769,7 @@ namespace SELLALIX
             catch (Exception e) {
                 oven.ioController.LogMsg(String.Format("Start" + oven.nameStr + "Oven() Exception :{0}", e.Message));
             }
-            return GloveboxErrors.None;
+            return GloveboxErrors.SystemNotReady;
         }
 
         private void reloadPumpDownListBox(OvenRegion oven) {

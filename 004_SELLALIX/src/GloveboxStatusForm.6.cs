@@ -557,11 +557,10 @@ namespace SELLALIX
                                     if (oven.isNewSegStarted == false)
                                     {
                                         ovenStatus.ReachedTempSPAndPressure = ReachedTempSPAndPressure(oven.ovenStatus.CurrentTemp, oven.ovenStatus.SetpointTemp, dPressure, vac_SP, oven.ovenStatus.CoolDowns, oven.chamberInfo.OvenType);
-                                        // This checks ReachedTempSP, not the
-                                        // ReachedTempSPAndPressure result just computed. In vacuum
-                                        // segments ReachedTempSP is only reset when the segment
-                                        // starts.
-                                        if (oven.isCoolDown && ovenStatus.ReachedTempSP)
+                                        // Once the cooling zones and the pressure reach their
+                                        // targets, the segment's real setpoints replace the zero
+                                        // setpoints and the cooldown is cleared.
+                                        if (oven.isCoolDown && ovenStatus.ReachedTempSPAndPressure)
                                         {
                                             oven.tempController.SendSetpoints(ovenStatus.SegRows[ovenStatus.SegCurrIndex].TempSP, tempOutputs, oven.zoneTemp.offset, ref strTempSetpoint); 
                                         strAux = string.Format("SendSetPoint " + oven.nameStr + "OvenTemp Command={0}, Current Segment TempSP={1}, Length={2}", strTempSetpoint, ovenStatus.SegRows[ovenStatus.SegCurrIndex].TempSP, tempOutputs);

@@ -1257,7 +1257,7 @@ namespace SELLALIX
                     cmds = new OvenCmds("MG @IN[1]", "MG @IN[4]", "MG @OUT[39]", "MG @OUT[35]", "MG @OUT[36]",
                         "MG @IN[5]", "MG @OUT[165]", "SB39", "CB39", "SB35", "CB35", "SB165", "CB165", "SB36", "CB36",
                         "LOVEN=1", "LOVEN=0", "LBKDONE=1", "LBKDONE=0", "STATUS[10]=0" , "MG STATUS[74]",
-                        "LVACSP=", "LLWR=", "LOVTRSH={0}", "LOVTEMP={0}", "", "", 22, 32, 42);
+                        "LVACSP=", "LLWR=", "LOVTRSH={0}", "LOVTEMP={0}", "", "", 22, 23, 25);
                     break;
                 case OvenName.right:
                     cmds = new OvenCmds("MG @IN[9]", "MG @IN[12]", "MG @OUT[103]", "MG @OUT[99]", "MG @OUT[100]",

@@ -323,6 +323,12 @@ namespace SELLALIX
         }
         private void GloveboxStatusForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // After a fatal error the cleanup has already run and cleared the controllers; the
+            // form then closes without asking or cleaning up again.
+            if (ioController == null)
+            {
+                return;
+            }
  
             // Closing is refused while any oven schedule has started, so the operator has to stop
             // the schedule first.
@@ -373,6 +379,7 @@ namespace SELLALIX
                 if (MessageBox.Show(message, caption, buttons, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     GloveBoxStatusForm_Cleanup_OnClosing();
+                    return;
                 }
             }
 
@@ -394,6 +401,7 @@ namespace SELLALIX
                 MessageBox.Show("Temperature Controller failed to communicate. Program Aborted", "Safety Shutoff Triggered", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 GloveBoxStatusForm_Cleanup_OnClosing();
                 this.Close();
+                return;
             }
 
             //Feed watchdog

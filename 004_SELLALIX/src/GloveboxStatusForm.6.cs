@@ -146,6 +146,12 @@ namespace SELLALIX
                             }
                         }
                     }
+                    else if (System.DateTime.Now <= oven.rs232firstlost)
+                    {
+                        // A good reading within the grace window ends it, so a later bad reading
+                        // starts a new window.
+                        oven.isValidatingRS232 = false;
+                    }
                 }
                 /*if port (if set to COM Port) has anomaly then port is detected as not being OK*/
                 if (oven.isUseCOMPort && !ValidateAnomalyTempStr(strbuff) && !doneValidatingControllerAnomaly)

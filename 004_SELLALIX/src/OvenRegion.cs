@@ -1686,8 +1686,8 @@ namespace SELLALIX
             //Turn On Temp Controller
             try
             {
-                // If the on command throws, the controller is sent off instead, after a pause of
-                // one second.
+                // If the on command throws, the controller is sent off and then on again, after a
+                // pause of one second.
                 ioController.DMCCommand(powerOnCmd, out response);
             }
             catch
@@ -1695,6 +1695,7 @@ namespace SELLALIX
                 Thread.Sleep(1000);
                 //In event PLC has been rebooted, PID was left in manual mode, so we have to turn off then on to re-initialize PID
                 ioController.DMCCommand(powerOffCmd, out response);
+                ioController.DMCCommand(powerOnCmd, out response);
             }
 
             if (isUseCOMPort == true)

@@ -788,10 +788,9 @@ namespace SELLALIX
 
                         //Left Chamber
                         leftOven.vaccumPressureOffset = envCalibRow.LFVacPressureOffset;
-                        // Rows[0] throws if the table is empty. The catch below then skips all the
-                        // later assignments, including the oxygen file.
+                        // An empty table leaves that oven's offsets as they were.
                         EnvCalibrationDS.LFOvenTempOffsetRow lfOvenOffsetRow = 
-                            envData.LFOvenTempOffset.Rows[0] as EnvCalibrationDS.LFOvenTempOffsetRow;
+                            envData.LFOvenTempOffset.Rows.Count == 0 ? null : envData.LFOvenTempOffset.Rows[0] as EnvCalibrationDS.LFOvenTempOffsetRow;
                         if (lfOvenOffsetRow != null)
                         {
                             leftOven.zoneTemp.offset[0] = lfOvenOffsetRow.Zone1;
@@ -811,7 +810,7 @@ namespace SELLALIX
                         //Right Chamber
                         rightOven.vaccumPressureOffset = envCalibRow.RTVacPressureOffset;
                         EnvCalibrationDS.RTOvenTempOffsetRow rtOvenOffsetRow =
-                            envData.RTOvenTempOffset.Rows[0] as EnvCalibrationDS.RTOvenTempOffsetRow;
+                            envData.RTOvenTempOffset.Rows.Count == 0 ? null : envData.RTOvenTempOffset.Rows[0] as EnvCalibrationDS.RTOvenTempOffsetRow;
                         if (rtOvenOffsetRow != null)
                         {
                             rightOven.zoneTemp.offset[0] = rtOvenOffsetRow.Zone1;
@@ -830,9 +829,8 @@ namespace SELLALIX
                         //Rear-Left Chamber
                         rear1Oven.vaccumPressureOffset = envCalibRow.RRVacPressureOffset;
                         EnvCalibrationDS.RROvenTempOffsetRow rrOvenOffsetRow =
-                            envData.RROvenTempOffset.Rows[0] as EnvCalibrationDS.RROvenTempOffsetRow;
-                        // This checks rtOvenOffsetRow, not rrOvenOffsetRow.
-                        if (rtOvenOffsetRow != null)
+                            envData.RROvenTempOffset.Rows.Count == 0 ? null : envData.RROvenTempOffset.Rows[0] as EnvCalibrationDS.RROvenTempOffsetRow;
+                        if (rrOvenOffsetRow != null)
                         {
                             rear1Oven.zoneTemp.offset[0] = rrOvenOffsetRow.Zone1;
                             rear1Oven.zoneTemp.offset[1] = rrOvenOffsetRow.Zone2;

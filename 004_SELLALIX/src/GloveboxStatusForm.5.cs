@@ -278,7 +278,8 @@ namespace SELLALIX
             double torrpressure = 0;
             string sLog = "";
 
-            pressure = pressure < 0 ? 0.000001 : c.VacuumPressure + oven.vaccumPressureOffset;
+            pressure = c.VacuumPressure + oven.vaccumPressureOffset;
+            pressure = pressure < 0 ? 0.000001 : pressure;
 
             // The logged pressure is the chamber pressure plus the oven offset, multiplied by
             // CHAMBER_MBARPRESS_FACTOR.

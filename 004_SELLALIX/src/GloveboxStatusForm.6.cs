@@ -911,9 +911,7 @@ namespace SELLALIX
             }
             else if (chamber.OvenIsHotOpenDenied)
             {
-                // The temperature limit shown comes from rightOven regardless of which oven is
-                // passed in.
-                message.Text = oven.nameStr + " oven is too hot (temp > " + String.Format("{0}", rightOven.chamberInfo.MaxOpeningDoorTemp) + "C), " +
+                message.Text = oven.nameStr + " oven is too hot (temp > " + String.Format("{0}", oven.chamberInfo.MaxOpeningDoorTemp) + "C), " +
                    "all " + oven.nameStr.ToLower() + " oven door opening actions are denied!";
                 message.Visible = true;
                 message.BackColor = Color.Yellow;

@@ -455,8 +455,7 @@ namespace SELLALIX
             // fails, which is taken as fatal for the form.
             bool result = glovebox.InitializeGalilController(io);
 
-            // A failed download closes the form, but execution continues past Close, so the
-            // firmware warnings below can still appear after the form has begun closing.
+            // A failed download closes the form, and no firmware warning follows.
             if (result == false)
             {
                 MessageBox.Show("Error: Failed to download file to controller.", "Critical Application Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -464,14 +463,14 @@ namespace SELLALIX
                 // cancelled or the handle is already gone.
                 this.GloveBoxStatusForm_Cleanup_OnClosing();
                 this.Close();
+                return;
             }
-            // The firmware checks read ioController, not the io argument, so rebooting
-            // ioController2 still warns based on the first controller's version.
-            if (ioController.version == ControllerVersion.RIO47300S42A)
+            // The firmware checks read the version of the controller just rebooted.
+            if (io.version == ControllerVersion.RIO47300S42A)
                 MessageBox.Show("Invalid firmware in Galil RIO.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // The IOC check is separate from the RIO check; both compare the same field, so at
             // most one of the two warnings is shown.
-            if (ioController.version == ControllerVersion.IOC7007_REV1C) //for IOC only
+            if (io.version == ControllerVersion.IOC7007_REV1C) //for IOC only
                 MessageBox.Show("Unsupported controller used, [Default: IOC]", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }

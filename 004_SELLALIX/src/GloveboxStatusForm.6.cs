@@ -146,6 +146,12 @@ namespace SELLALIX
                             }
                         }
                     }
+                    else if (System.DateTime.Now <= oven.rs232firstlost)
+                    {
+                        // A good reading within the grace window ends it, so a later bad reading
+                        // starts a new window.
+                        oven.isValidatingRS232 = false;
+                    }
                 }
                 /*if port (if set to COM Port) has anomaly then port is detected as not being OK*/
                 if (oven.isUseCOMPort && !ValidateAnomalyTempStr(strbuff) && !doneValidatingControllerAnomaly)
@@ -557,11 +563,10 @@ namespace SELLALIX
                                     if (oven.isNewSegStarted == false)
                                     {
                                         ovenStatus.ReachedTempSPAndPressure = ReachedTempSPAndPressure(oven.ovenStatus.CurrentTemp, oven.ovenStatus.SetpointTemp, dPressure, vac_SP, oven.ovenStatus.CoolDowns, oven.chamberInfo.OvenType);
-                                        // This checks ReachedTempSP, not the
-                                        // ReachedTempSPAndPressure result just computed. In vacuum
-                                        // segments ReachedTempSP is only reset when the segment
-                                        // starts.
-                                        if (oven.isCoolDown && ovenStatus.ReachedTempSP)
+                                        // Once the cooling zones and the pressure reach their
+                                        // targets, the segment's real setpoints replace the zero
+                                        // setpoints and the cooldown is cleared.
+                                        if (oven.isCoolDown && ovenStatus.ReachedTempSPAndPressure)
                                         {
                                             oven.tempController.SendSetpoints(ovenStatus.SegRows[ovenStatus.SegCurrIndex].TempSP, tempOutputs, oven.zoneTemp.offset, ref strTempSetpoint); 
                                         strAux = string.Format("SendSetPoint " + oven.nameStr + "OvenTemp Command={0}, Current Segment TempSP={1}, Length={2}", strTempSetpoint, ovenStatus.SegRows[ovenStatus.SegCurrIndex].TempSP, tempOutputs);
@@ -906,9 +911,7 @@ namespace SELLALIX
             }
             else if (chamber.OvenIsHotOpenDenied)
             {
-                // The temperature limit shown comes from rightOven regardless of which oven is
-                // passed in.
-                message.Text = oven.nameStr + " oven is too hot (temp > " + String.Format("{0}", rightOven.chamberInfo.MaxOpeningDoorTemp) + "C), " +
+                message.Text = oven.nameStr + " oven is too hot (temp > " + String.Format("{0}", oven.chamberInfo.MaxOpeningDoorTemp) + "C), " +
                    "all " + oven.nameStr.ToLower() + " oven door opening actions are denied!";
                 message.Visible = true;
                 message.BackColor = Color.Yellow;
@@ -933,9 +936,9 @@ namespace SELLALIX
             double dPressure;
             if (pressureTypeName == "Bar")
             {
-                // In Bar mode dPressure is already scaled, and the unit branches below scale by
-                // CHAMBER_MBARPRESS_FACTOR again.
-                dPressure = (pressure * CHAMBER_MBARPRESS_FACTOR) + oven.vaccumPressureOffset;
+                // The ranges below are chosen in Torr and scaled to mbar by the unit branches, so
+                // the offset, which is in mbar in Bar mode, is taken back to Torr.
+                dPressure = pressure + (oven.vaccumPressureOffset / CHAMBER_MBARPRESS_FACTOR);
             }
             else
             {

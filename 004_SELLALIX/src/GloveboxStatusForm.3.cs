@@ -904,7 +904,8 @@ namespace SELLALIX
         private void ReadBatchLogInterval()
         {
             // The file holds two lines, the log interval in milliseconds and then the maximum file
-            // count. If it is missing, it is created with 5000 and 50.
+            // count. If it is missing, it is created with 5000 and 50; a missing or non-numeric count
+            // keeps the one read before, so no batch log is deleted for it.
             String logIntervalPath = Application.StartupPath + "\\BatchSettings.txt";
             if (!File.Exists(logIntervalPath))
             {
@@ -925,7 +926,7 @@ namespace SELLALIX
                     using (StreamReader sr = File.OpenText(logIntervalPath))
                     {
                         _batchLogInterval = Convert.ToInt32(sr.ReadLine());
-                        _batchMaxFiles = Convert.ToInt32(sr.ReadLine());
+                        _batchMaxFiles = int.Parse(sr.ReadLine());
                         sr.Close();
                     }
                 }
@@ -939,7 +940,7 @@ namespace SELLALIX
                         using (StreamReader sr = File.OpenText(logIntervalPath))
                         {
                             _batchLogInterval = Convert.ToInt32(sr.ReadLine());
-                            _batchMaxFiles = Convert.ToInt32(sr.ReadLine());
+                            _batchMaxFiles = int.Parse(sr.ReadLine());
                             sr.Close();
                         }
                     }

@@ -327,8 +327,14 @@ namespace BribeTix
             // names MapXmlTagData reads.
             System.Xml.Serialization.XmlSerializer writer = new XmlSerializer(typeof(List<TagData>));
             TextWriter  tWriter = new StreamWriter(filename);
-            writer.Serialize(tWriter, TagHandler.tags);
-            tWriter.Close();
+            try
+            {
+                writer.Serialize(tWriter, TagHandler.tags);
+            }
+            finally
+            {
+                tWriter.Close();
+            }
         }
 
         /// <summary>
@@ -495,9 +501,9 @@ namespace BribeTix
 
             /* Try to determine if the input path is relative or absolute file path */
             String input = filename;
-            // The name is always joined to the assembly directory. The file is looked for next to
-            // the assembly first, then in its lib subfolder.
-            filename = directory + "\\" + input;
+            // An absolute path is used as it is; a relative name is looked for next to the assembly
+            // first, then in its lib subfolder.
+            filename = Path.IsPathRooted(input) ? input : directory + "\\" + input;
             if (!File.Exists(filename))
                 filename = directory + "\\lib\\" + input;
 

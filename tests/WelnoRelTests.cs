@@ -47,6 +47,47 @@ namespace Tests
             Assert.Equal(90, s.RollBackR);
             s.RollBackR = -3;
             Assert.Equal(0, s.RollBackR);
+
+            // Decoded, the roll-back is capped at the schedule's own angle, not the default of 188.
+            s.AngleRotation = 270;
+            s.RollBackR = 200;
+            Schedule d = new ScheduleDecoder().decode(new ScheduleEncoder().encode(s));
+            Assert.Equal(270, d.AngleRotation);
+            Assert.Equal(200, d.RollBackR);
+        }
+
+        [Fact]
+        public void LineBreaksInTextFieldsKeepEveryFieldInPlace()
+        {
+            Schedule s = new Schedule();
+            s.ScheduleName = "Lid\n12";
+            s.Notes = "first pass\r\nsecond pass";
+            s.ScheduleHelper = "helper";
+            s.PartSizeX = 4;
+            Schedule d = new ScheduleDecoder().decode(new ScheduleEncoder().encode(s));
+            Assert.Equal("Lid 12", d.ScheduleName);
+            Assert.Equal("first pass second pass", d.Notes);
+            Assert.Equal("helper", d.ScheduleHelper);
+            Assert.Equal(4, d.PartSizeX);
+
+            UserInfo u = new UserInfo();
+            u.UserName = "John\nDoe";
+            u.AddUser = true;
+            u.Creater = "admin";
+            UserInfo du = new AccessPrivilegeDecoder().decode(new AccessPrivilegeEncoder().encode(u));
+            Assert.Equal("John Doe", du.UserName);
+            Assert.True(du.AddUser);
+            Assert.Equal("admin", du.Creater);
+        }
+
+        [Fact]
+        public void PrivilegeTextHidesThePassword()
+        {
+            UserInfo u = new UserInfo();
+            u.UserId = "jdoe";
+            u.UserPass = "s3cret";
+            Assert.Contains("jdoe", u.ToString());
+            Assert.DoesNotContain("s3cret", u.ToString());
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace WelnoRel
         {
             string val;
             val = "User ID = " + m_sUserId + ENDOFLINE +
-                  "User Password = " + m_sUserPass + ENDOFLINE + END;
+                  "User Password = ********" + ENDOFLINE + END;
             return val;
         }
 

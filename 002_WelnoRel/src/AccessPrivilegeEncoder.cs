@@ -22,7 +22,7 @@ namespace WelnoRel
                               userInfo.UserId + "\n" +
                               userInfo.UserPass + "\n" +
                               Convert.ToString(userInfo.AccessLevel) + "\n" +
-                              userInfo.UserName + "\n" +
+                              OneLine(userInfo.UserName) + "\n" +
                               Convert.ToString(userInfo.AddUser) + "\n" +
                               Convert.ToString(userInfo.EditUser) + "\n" +
                               Convert.ToString(userInfo.DeleteUser) + "\n" +
@@ -31,9 +31,9 @@ namespace WelnoRel
                               Convert.ToString(userInfo.EditSched) + "\n" +
                               Convert.ToString(userInfo.DeleteSched) + "\n" +
                               Convert.ToString(userInfo.FirstUser) + "\n" +
-                              userInfo.Creater + "\n" +
+                              OneLine(userInfo.Creater) + "\n" +
                               userInfo.DateCreated + "\n" +
-                              userInfo.ScheduleName + "\n";
+                              OneLine(userInfo.ScheduleName) + "\n";
             strtmp = strtmp + "<[END]>";
 
             if(strtmp.Length > AccessPrivilegeConst.MAX_WIRE_LENGTH)
@@ -41,6 +41,15 @@ namespace WelnoRel
 
             Byte[] codedInfo = encoding.GetBytes(strtmp);
             return codedInfo;
+        }
+
+        /// <summary>
+        /// Returns the text with each line break ("\r\n" or "\n") written as a space, as the fields
+        /// are separated by "\n".
+        /// </summary>
+        private static string OneLine(string text)
+        {
+            return text == null ? text : text.Replace("\r\n", " ").Replace("\n", " ");
         }
 
         #endregion

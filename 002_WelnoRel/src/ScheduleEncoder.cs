@@ -115,16 +115,16 @@ namespace WelnoRel
 			stringEnc = stringEnc + Sched.Current1FeedbackT + "\n";
 			stringEnc = stringEnc + Sched.Current2FeedbackT + "\n";
 			//Additional Detail Parameters (optional)
-			stringEnc = stringEnc + Sched.ScheduleName + "\n";
-			stringEnc = stringEnc + Sched.ScheduleType + "\n";
-			stringEnc = stringEnc + Sched.UserName + "\n";
-			// Dates and names are written as stored. A value that itself contains "\n" would split
-			// into two fields and shift the rest.
-			stringEnc = stringEnc + Sched.DateCreated + "\n";
-			stringEnc = stringEnc + Sched.DateModified + "\n";
-			stringEnc = stringEnc + Sched.ModifiedBy + "\n";
-			stringEnc = stringEnc + Sched.Notes + "\n";
-			stringEnc = stringEnc + Sched.ScheduleHelper + "\n";
+			stringEnc = stringEnc + OneLine(Sched.ScheduleName) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.ScheduleType) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.UserName) + "\n";
+			// Dates and names are written on one line each: a line break inside a value is written as
+			// a space, so it cannot split into two fields and shift the rest.
+			stringEnc = stringEnc + OneLine(Sched.DateCreated) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.DateModified) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.ModifiedBy) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.Notes) + "\n";
+			stringEnc = stringEnc + OneLine(Sched.ScheduleHelper) + "\n";
 			stringEnc = stringEnc + Sched.PartSizeX + "\n";
 			stringEnc = stringEnc + Sched.PartSizeY + "\n";
 			stringEnc = stringEnc + Sched.PartDiameter + "\n";
@@ -169,6 +169,15 @@ namespace WelnoRel
 			byte[] bytesEnc = encoding.GetBytes(stringEnc);
 			return bytesEnc;
 		} //end encode
+
+		/// <summary>
+		/// Returns the text with each line break ("\r\n" or "\n") written as a space, as the fields
+		/// are separated by "\n".
+		/// </summary>
+		private static string OneLine(string text)
+		{
+			return text == null ? text : text.Replace("\r\n", " ").Replace("\n", " ");
+		}
 
 		#endregion
 	} //end class

@@ -52,6 +52,9 @@ namespace BradeZo
             private static StateObject objclient = null;
             private static string sShutdownMessage = String.Empty;
             private static bool bServerBusy = false;
+            // Set while the receive chain that Receive starts runs: ReceiveCallback posts the chain's
+            // next receive itself, so the helpers post none of their own meanwhile.
+            private static bool bReceivePending = false;
             private static ManualResetEvent evConnection = new ManualResetEvent(false);
             private static ManualResetEvent evSend = new ManualResetEvent(false);
             private static ManualResetEvent evReceive = new ManualResetEvent(false);
@@ -90,8 +93,8 @@ namespace BradeZo
                     //Retrive the server information.
                     ipHostInfo = Dns.GetHostEntry(Dns.GetHostName());
                     
-                    //resolve the address
-                    ipAddress = ipHostInfo.AddressList[0];
+                    //resolve the address: the first IPv4 one, as the socket below is an IPv4 socket
+                    ipAddress = Array.Find(ipHostInfo.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
                     
                     //create the remote end point using address and port number
                     remoteEP = new IPEndPoint(ipAddress, m_ioPort);
@@ -204,6 +207,9 @@ namespace BradeZo
                 catch (Exception e)
                 {
                     Console.WriteLine(e.ToString());
+                    // StartClient is released too; its first send on the unconnected socket fails
+                    // and shows the error.
+                    evConnection.Set();
                 }
             }
 
@@ -214,6 +220,7 @@ namespace BradeZo
                     // Create the state object.
                     StateObject state = new StateObject();
                     state.workSocket = client;
+                    bReceivePending = true;
 
                     // Begin receiving the data from the remote device.
                     client.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0,
@@ -248,8 +255,8 @@ namespace BradeZo
                         state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
                         
                         // sResponse holds everything appended to this state's builder; the builder
-                        // is cleared at the end of each chunk that is not shutdown or READY, so a
-                        // marker split across two reads is never rejoined.
+                        // is cleared after a READY reply, and a chunk with neither marker is kept, so
+                        // a marker split across two reads is rejoined.
                         sResponse =state.sb.ToString();
 
                         // The server's reply arrives with "SHUT_DOWN" written with an underscore,
@@ -259,7 +266,9 @@ namespace BradeZo
                         if(sResponse.IndexOf("<[SHUT_DOWN]>")>-1)
                         {
                             bServerBusy=false;
-                            ShutDown_Client(state);
+                            bReceivePending=false;
+                            // StartClient, waiting for this reply, shuts the client down.
+                            evReceive.Set();
                             return;
                         }
                         else if(sResponse.IndexOf("<[READY]>")>-1)
@@ -267,24 +276,32 @@ namespace BradeZo
                             bServerBusy=false;
                             
                             // When bRetrieveSchedule is set, a READY reply triggers sending the
-                            // schedule record and ends this receive chain; no further receive is
-                            // posted from here.
+                            // schedule record once; the chain goes on, with a new state, to read
+                            // the server's reply to it.
                             if(true==bRetrieveSchedule)
                             {
+                                bRetrieveSchedule=false;
                                 RetrieveSchedule();
+                                Receive(client);
                                 return;
                             }
                             else
                             {
                                 // This blocks the receive callback thread until a later callback,
-                                // for a zero-byte read, or ShutdownUnExpected, or ShutDown_Client,
-                                // sets evReceive. Meanwhile the nested BeginReceive has to
-                                // complete on another thread.
+                                // for a zero-byte read, the server's shut-down or a failed read, or
+                                // ShutdownUnExpected, or ShutDown_Client, sets evReceive. Meanwhile
+                                // the nested BeginReceive has to complete on another thread.
                                 evReceive.Reset();
                                 //recursive.....
                                 state.workSocket.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state);
                                 evReceive.WaitOne();
                             }
+                        }
+                        else
+                        {
+                            // No marker yet: the text is kept and the next read appended to it.
+                            state.workSocket.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state);
+                            return;
                         }
                         state.sb.Remove(0,state.sb.Length);
                         // Array.Initialize does nothing for a byte array, so the old bytes stay;
@@ -296,6 +313,7 @@ namespace BradeZo
                     else
                     {
                         // All the data has arrived; signal that all bytes have been received.
+                        bReceivePending=false;
                         evReceive.Set();
                     }
                     
@@ -303,6 +321,10 @@ namespace BradeZo
                 }
                 catch (Exception e)
                 {
+                    // StartClient, waiting for the reply, is released to shut the client down.
+                    bReceivePending=false;
+                    if(!m_bShutDown)
+                        evReceive.Set();
                     System.Windows.Forms.MessageBox.Show(e.Message);
                 }
             }
@@ -371,6 +393,9 @@ namespace BradeZo
                 }
                 catch (Exception e)
                 {
+                    // The sender waiting for this send is released too.
+                    if(!m_bShutDown)
+                        evSend.Set();
                     System.Windows.Forms.MessageBox.Show(e.Message);
                 }
             }
@@ -378,16 +403,15 @@ namespace BradeZo
             // Called when a shut down event occurs to properly inform the server
             public static void ShutdownUnExpected()
             {
-                // Setting evReceive and evValid first releases any thread blocked in StartClient
-                // or ReceiveCallback before the final message goes out. This throws if
-                // ShutDown_Client has already closed those events.
+                // The final message goes out first; evSend is reset so that the wait ends only
+                // when this send has finished. Then setting evReceive and evValid releases any
+                // thread blocked in StartClient or ReceiveCallback, and StartClient shuts the
+                // client down. This throws if ShutDown_Client has already closed those events.
+                evSend.Reset();
+                Send(objclient,"<[SHUTDOWN_UNEXPECTED]>");
+                evSend.WaitOne();
                 evReceive.Set();
                 evValid.Set();
-                Send(objclient,"<[SHUTDOWN_UNEXPECTED]>");
-                // evSend is a ManualResetEvent that is never reset, so after the first completed
-                // send every later WaitOne on it returns at once. It does not mean this particular
-                // send finished.
-                evSend.WaitOne();
             }
            
             public static void Create_And_Initialize_UserInfo(StateObject state)
@@ -445,9 +469,9 @@ namespace BradeZo
                 // clears it, so the next helper waits in its busy loop until then.
                 bServerBusy=true;
                 
-                // The receive reuses objclient's own buffer and builder, the same StateObject that
-                // the send helpers pass around.
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                // A receive of its own is posted only when the receive chain has none pending.
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
 
                 
             }
@@ -462,7 +486,8 @@ namespace BradeZo
                 }
                 Send(objclient, "<[CANCEL_LOGON]>");
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             }
             
             public static void UserCancelDelete()
@@ -474,7 +499,8 @@ namespace BradeZo
                 }
                 Send(objclient, "<[CANCEL_DELETE]>");
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
 
             }
             
@@ -487,7 +513,8 @@ namespace BradeZo
                 }
                 Send(objclient, "<[UPDATE_SUCCESS]>");
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             
             }
             public static void UserCancelAddUser()
@@ -501,7 +528,8 @@ namespace BradeZo
                 // message.
                 Send(objclient, "<[SHUTDOWN]>");
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             
             }
             
@@ -515,7 +543,8 @@ namespace BradeZo
                 // Deleting a user sends the same shutdown request as cancelling an add.
                 Send(objclient, "<[SHUTDOWN]>");
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             
             }
             
@@ -530,7 +559,8 @@ namespace BradeZo
                 // like a valid logon, but they leave bServerBusy unchanged.
                 SendLogon(objclient);
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             }
             
             public static void ChangeUser()
@@ -542,13 +572,18 @@ namespace BradeZo
                 }
                 SendLogon(objclient);
                 evSend.WaitOne();
-                objclient.workSocket.BeginReceive(objclient.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), objclient);
+                if(!bReceivePending)
+                    Receive(objclient.workSocket);
             
             }
             
             //Closes the client's connection
             private static void ShutDown_Client(StateObject objState)
             {
+                // The flag is set first, so the callbacks of a send or receive that the closing
+                // ends leave the closed events alone; StartClient's loop reads it only after
+                // ShutDown_Client returns, so the loop exits after one pass.
+                m_bShutDown=true;
                 // evReceive is set before it is closed so a thread waiting on it wakes up. After
                 // these Close calls any later Set or WaitOne on these events throws
                 // ObjectDisposedException.
@@ -558,9 +593,6 @@ namespace BradeZo
                 evReceive.Close();
                 objState.workSocket.Shutdown(SocketShutdown.Both);
                 objState.workSocket.Close();
-                // The flag is set last; StartClient's loop reads it only after ShutDown_Client
-                // returns, so the loop exits after one pass.
-                m_bShutDown=true;
             }
 
             public static void Create_And_Initialize_Schedule(StateObject state)

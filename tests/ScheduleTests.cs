@@ -63,6 +63,9 @@ namespace Tests
         [Fact]
         public void OvenScheduleSavedExportedImportedUnderANewNameAndViewedKeepsItsTwoSegments()
         {
+            // The status screen, if a test made it, reads this file again on its tick: it is paused until the file is
+            // back, so that it never reads the file half written (and keeps no empty schedule list).
+            System.Timers.Timer statusTimer = ReportTests.PauseStatusLogging();
             string path = Path.Combine(Folder, "OvenScheduleDS.xml");
             byte[] shipped = File.ReadAllBytes(path);
             string export = Path.Combine(Path.GetTempPath(), "anneal-" + Guid.NewGuid() + ".TXT");
@@ -139,12 +142,19 @@ namespace Tests
             {
                 File.WriteAllBytes(path, shipped);
                 File.Delete(export);
+                if (statusTimer != null)
+                {
+                    statusTimer.Enabled = true;
+                }
             }
         }
 
         [Fact]
         public void FirstOvenScheduleIsCreatedAfterChoosingItsOvenTypeAndTheEmptyListCloses()
         {
+            // The status screen, if a test made it, reads this file again on its tick: it is paused until the file is
+            // back, so that it never reads the file half written (and keeps no empty schedule list).
+            System.Timers.Timer statusTimer = ReportTests.PauseStatusLogging();
             string path = Path.Combine(Folder, "OvenScheduleDS.xml");
             byte[] shipped = File.ReadAllBytes(path);
             new OvenScheduleDS().WriteXml(path);
@@ -173,6 +183,10 @@ namespace Tests
             finally
             {
                 File.WriteAllBytes(path, shipped);
+                if (statusTimer != null)
+                {
+                    statusTimer.Enabled = true;
+                }
             }
         }
 

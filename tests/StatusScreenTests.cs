@@ -44,9 +44,12 @@ namespace Tests
                 Thread.Sleep(100);
             savedIni = File.Exists(IniFile) ? File.ReadAllText(IniFile) : null;
             File.Delete(IniFile);
-            // The schedule lists are filled as the screen's Load does it.
+            // The schedule lists are filled as the screen's Load does it; a message box of Load is answered.
             left.cmdReloadOvenSchedule = left.cmdReloadPumpDownSchedule = true;
-            FormDriver.Click(status, "GloveboxStatusForm_Load");
+            using (new DialogCloser())
+            {
+                FormDriver.Click(status, "GloveboxStatusForm_Load");
+            }
         }
 
         public void Dispose()

@@ -248,6 +248,14 @@ namespace Tests
                 {
                     GloveboxStatusForm screen = GloveboxStatusForm.GetInstance();
                     FormDriver.Get<System.Timers.Timer>(screen, "SystemStatusTimer").Enabled = false;
+                    // Its file watchers are stopped too: they would read the shared settings files after each write of
+                    // the other tests, which then find the files busy.
+                    foreach (string watch in new[] { "envSettingsFileWatch", "ovenScheduleFileWatch", "pumpDownScheduleFileWatch", "batchLogIntervalFileWatch" })
+                    {
+                        FileChangeWatcher watcher = FormDriver.Get<FileChangeWatcher>(screen, watch);
+                        if (watcher != null)
+                            FormDriver.Get<FileSystemWatcher>(watcher, "watcher").EnableRaisingEvents = false;
+                    }
                     OvenRegion leftOven = FormDriver.Get<OvenRegion>(screen, "leftOven");
                     return new[] { leftOven.chamberInfo == null ? null : leftOven.chamberInfo.Position, screen.Text };
                 }

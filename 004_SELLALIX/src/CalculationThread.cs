@@ -298,16 +298,10 @@ namespace SELLALIX
                         {
                             graphDataInfo.Data = newData;
                             // The start is the time of slot 0, counted back from the newest
-                            // reading at the right end, as the slots were.
+                            // reading at the right end, as the slots were. For today's log,
+                            // capped at 150 points, that is the first of the newest 150 readings.
                             graphDataInfo.DisplayStartTime = logLastTime - System.TimeSpan.FromSeconds((pointsPerPlot - 1) * dateDataLogDS.LogTimeInterval);
                             graphDataInfo.TimeInterval = System.TimeSpan.FromSeconds(dateDataLogDS.LogTimeInterval);
-
-                            // When today's log is shown, the start time is clamped to slot 0 so
-                            // only the newest points are displayed, matching the 150-point cap on
-                            // pointsPerPlot.
-                            int pointsPerPlotSeconds = (pointsPerPlot - 1) * dateDataLogDS.LogTimeInterval;
-                            if (logTime1 < (logLastTime - System.TimeSpan.FromSeconds(pointsPerPlotSeconds)) && GraphDataForm.isDataLogToday)
-                                graphDataInfo.DisplayStartTime = logLastTime - System.TimeSpan.FromSeconds(pointsPerPlotSeconds);
                         }
                     }
                     catch (Exception ex)

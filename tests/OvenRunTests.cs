@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Timers;
@@ -139,6 +140,35 @@ namespace Tests
                 return counts;
             }
 
+            // Under the culture, sends the environment settings and the left oven's pump-down set points 0.5 and 2.25 to
+            // the controller; returns its pressure bounds, moisture alarm level (ARRS[0]) and those set points.
+            public double[] SettingsSentUnder(string culture)
+            {
+                CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                try
+                {
+                    typeof(GloveboxStatusForm).GetField("envSettingsFileChanged", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(status, true);
+                    FormDriver.Call(status, "ReloadEnvSettings", FormDriver.Get<string>(typeof(GloveboxStatusForm), "EnvSettingsFilePath"));
+                    FormDriver.Call(status, "startOvenPumpDown", left, 0.5, 2.25);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = saved;
+                }
+                // The controller's thread sends the queued ARRS values 200 ms apart.
+                IOController io = FormDriver.Get<IOController>(status, "ioController");
+                for (int i = 0; i < 100 && FormDriver.Get<System.Collections.Queue>(io, "syncedSetArrsValueQueue").Count > 0; i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(500);
+                return new[] { "UPRBND", "LWRBND", "ARRS[0]", "LVACSP", "LLWR" }.Select(name =>
+                {
+                    string reply;
+                    io.DMCCommand("MG " + name, out reply);
+                    return Math.Round(double.Parse(reply.Split('\r')[0].Trim(), CultureInfo.InvariantCulture), 3);
+                }).ToArray();
+            }
+
             // Sets a segment's temperature and vacuum set points.
             public void SetSegment(string schedule, int index, string tempSP, double vacuumSP)
             {
@@ -219,6 +249,14 @@ namespace Tests
             List<string> run = glovebox.Screen.Run("Vacuum Bake", 0.002, "VAC" + DateTime.Now.Ticks);
             Assert.Equal(new[] { "1 of 3", "2 of 3", "3 of 3", "Ready" }, run.GetRange(0, 4));
             Assert.Contains(run, line => Regex.IsMatch(line, "^2,.*,100$"));
+        }
+
+        [Fact]
+        public void NumbersSentToTheControllerDoNotFollowACommaCulture()
+        {
+            double[] sent = glovebox.Screen.SettingsSentUnder("en-US");
+            Assert.Equal(new[] { 0.5, 2.25 }, sent.Skip(3));
+            Assert.Equal(sent, glovebox.Screen.SettingsSentUnder("de-DE"));
         }
 
         [Fact]

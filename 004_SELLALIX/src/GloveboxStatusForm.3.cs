@@ -55,15 +55,14 @@ namespace SELLALIX
                     }
 
                     //UPPER BOUNDARY
-                    string ulimit = @"UPRBND=" + high.ToString();
-                    // UPRBND and LWRBND are sent as plain text. high.ToString() follows the
-                    // current culture, so a comma decimal separator would change the text the
-                    // controller receives.
+                    string ulimit = @"UPRBND=" + high.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    // UPRBND and LWRBND are sent as plain text, with a decimal point whatever the
+                    // current culture.
                     ioController.DMCCommand(ulimit, out szReturn);
 
 
                     //LOWER BOUNDARY
-                    string llimit = @"LWRBND=" + low.ToString();
+                    string llimit = @"LWRBND=" + low.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     ioController.DMCCommand(llimit, out szReturn);
 
 

@@ -191,8 +191,8 @@ namespace SELLALIX
             String sResponse;
             // Setpoints are sent as command text with four decimals appended. For example, 0.5
             // becomes "0.5000".
-            string timeout = oven.cmds.VAR_OVEN_PUMPDOWN_SP + vacuumSP.ToString("F4");
-            string lwrcmd = oven.cmds.VAR_LOWER_VAC_SP + lwrSP.ToString("F4");
+            string timeout = oven.cmds.VAR_OVEN_PUMPDOWN_SP + vacuumSP.ToString("F4", System.Globalization.CultureInfo.InvariantCulture);
+            string lwrcmd = oven.cmds.VAR_LOWER_VAC_SP + lwrSP.ToString("F4", System.Globalization.CultureInfo.InvariantCulture);
             oven.ioController.DMCCommand(timeout, out sResponse);
             oven.ioController.DMCCommand(lwrcmd, out sResponse);
             // sResponse holds only the reply to the second command, so the result reflects the

@@ -1059,7 +1059,7 @@ namespace ZalroNo
                 {
                     throw new Exception("[SetARRSValue] Too many (>56) commands in the queue.");
                 }
-                string cmd = string.Format("ARRS[{0}]={1}", arrsIndex, value);
+                string cmd = string.Format(System.Globalization.CultureInfo.InvariantCulture, "ARRS[{0}]={1}", arrsIndex, value);
                 //Must be Thread Safe
                 syncedSetArrsValueQueue.Enqueue(cmd);
             }

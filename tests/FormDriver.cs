@@ -115,12 +115,14 @@ namespace Tests
             return new Reply { Fits = form => form is T, Act = form => act((T)form) };
         }
 
-        // Mono's file dialogs run in a DialogForm of CommonDialog; the name is typed and Open/Save pressed.
+        // Mono's file dialogs run in a DialogForm of CommonDialog; the name is typed and Open/Save pressed once the
+        // dialog's thread has listed its folder (that thread's reply to a dialog already closed ends the process).
         public static Reply OnFileDialog(string file)
         {
             return new Reply
             {
-                Fits = form => form.GetType().Name == "DialogForm",
+                Fits = form => form.GetType().Name == "DialogForm" && !(FormDriver.Get<System.Threading.Thread>(
+                    FormDriver.Get<object>(FormDriver.Get<CommonDialog>(form, "owner"), "vfs"), "worker")?.IsAlive ?? false),
                 Act = form =>
                 {
                     CommonDialog dialog = FormDriver.Get<CommonDialog>(form, "owner");

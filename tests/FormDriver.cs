@@ -42,9 +42,8 @@ namespace Tests
         }
     }
 
-    // Answers each message box that the code under test shows on the closer's thread, with its default button, and
-    // keeps its text; the boxes are modal, so this runs on a timer of that thread inside their message loop (a box of
-    // another thread is left open: closed from here, Mono's modal window stack is popped twice and the run ends). The program's own
+    // Answers each message box that the code under test shows, with its default button, and keeps its text; the
+    // boxes are modal, so this runs on a timer of the test's own thread inside their message loop. The program's own
     // modal dialogs are answered, in order, by the replies given here or to Answer, on a second timer (a timer does not
     // tick again while its handler runs, and a reply may bring up a message box). A dialog that a reply leaves open is
     // closed, and a failure inside a reply is thrown on the test's thread.
@@ -66,14 +65,19 @@ namespace Tests
             {
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (form.Modal && form.GetType().Name.Contains("MessageBox") && !form.InvokeRequired)
+                    if (form.Modal && form.IsHandleCreated && form.GetType().Name.Contains("MessageBox") && !boxes.Contains(form))
                     {
                         Texts.Add(FormDriver.Get<string>(form, "msgbox_text"));
                         boxes.Add(form);
-                        if (form.AcceptButton != null)
-                            form.AcceptButton.PerformClick();
-                        else
-                            form.Close();
+                        // A box of another thread is answered on that thread: closed from here, Mono's modal window
+                        // stack is popped twice and the run ends.
+                        form.BeginInvoke((MethodInvoker)delegate
+                        {
+                            if (form.AcceptButton != null)
+                                form.AcceptButton.PerformClick();
+                            else
+                                form.Close();
+                        });
                     }
                 }
             };

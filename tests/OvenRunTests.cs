@@ -100,11 +100,17 @@ namespace Tests
             // The values of the controller's ARRS elements.
             public double[] Arrs(params int[] indices)
             {
+                return Values(indices.Select(i => "ARRS[" + i + "]").ToArray());
+            }
+
+            // The values of the controller's variables and array elements.
+            private double[] Values(params string[] names)
+            {
                 IOController io = FormDriver.Get<IOController>(status, "ioController");
-                return indices.Select(i =>
+                return names.Select(name =>
                 {
                     string reply;
-                    io.DMCCommand("MG ARRS[" + i + "]", out reply);
+                    io.DMCCommand("MG " + name, out reply);
                     return double.Parse(reply.Split('\r')[0].Trim(), CultureInfo.InvariantCulture);
                 }).ToArray();
             }
@@ -161,12 +167,7 @@ namespace Tests
                 for (int i = 0; i < 100 && FormDriver.Get<System.Collections.Queue>(io, "syncedSetArrsValueQueue").Count > 0; i++)
                     Thread.Sleep(100);
                 Thread.Sleep(500);
-                return new[] { "UPRBND", "LWRBND", "ARRS[0]", "LVACSP", "LLWR" }.Select(name =>
-                {
-                    string reply;
-                    io.DMCCommand("MG " + name, out reply);
-                    return Math.Round(double.Parse(reply.Split('\r')[0].Trim(), CultureInfo.InvariantCulture), 3);
-                }).ToArray();
+                return Values("UPRBND", "LWRBND", "ARRS[0]", "LVACSP", "LLWR").Select(value => Math.Round(value, 3)).ToArray();
             }
 
             // Sets a segment's temperature and vacuum set points.

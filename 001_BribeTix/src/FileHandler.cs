@@ -51,8 +51,7 @@ namespace BribeTix
 
             try
             {
-                var ini_data = parser.ReadFile(filename);
-	            return ini_data;
+                return parser.ReadFile(filename);
             }
             catch (System.Exception e)
             {

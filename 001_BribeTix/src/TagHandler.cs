@@ -59,15 +59,15 @@ namespace BribeTix
         /// Eng / Prod for state machine reporting purposes
         /// </summary>
         /// 
-        private string _EventName;
+        private string _name;
 
         /// <summary>
         /// Plain wrapper over the backing field; XmlSerializer writes it as the "name" element that
         /// MapXmlTagData reads back.
         /// </summary>
         public string name {
-            get { return _EventName; }
-            set { _EventName = value; }
+            get { return _name; }
+            set { _name = value; }
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace BribeTix
             // Rewriting the forced value also flags a change and fires the external event for
             // ExternalEvent tags.
             if (isForceEnable)
-                setData((uint)Convert.ToByte(isForceOn));
+                setData(Convert.ToByte(isForceOn));
         }
     }
 
@@ -380,8 +380,7 @@ namespace BribeTix
 
             // Parsing is case-sensitive, so an unknown or misspelled name throws and aborts the
             // whole file load.
-            SystemEvent temp = (SystemEvent)Enum.Parse(typeof(SystemEvent), input);
-            return temp;
+            return (SystemEvent)Enum.Parse(typeof(SystemEvent), input);
         }
 
         /* XmlNode Mapper */
@@ -519,7 +518,6 @@ namespace BribeTix
                     // entities.
                     doc.XmlResolver = null;
                     doc.Load(filename);
-                    List<XmlEntity> entities = new List<XmlEntity>();
 
                     // Load all TagData structures
                     foreach (XmlNode childNode in doc.ChildNodes)

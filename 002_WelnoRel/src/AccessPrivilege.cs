@@ -28,10 +28,8 @@ namespace WelnoRel
 
         public override string ToString()
         {
-            string val;
-            val = "User ID = " + m_sUserId + ENDOFLINE +
-                  "User Password = ********" + ENDOFLINE + END;
-            return val;
+            return "User ID = " + m_sUserId + ENDOFLINE +
+                   "User Password = ********" + ENDOFLINE + END;
         }
 
         #region IAccessPrivilege Members

@@ -39,8 +39,7 @@ namespace WelnoRel
             if(strtmp.Length > AccessPrivilegeConst.MAX_WIRE_LENGTH)
                 throw new System.IO.IOException("Encoded length too long");
 
-            Byte[] codedInfo = encoding.GetBytes(strtmp);
-            return codedInfo;
+            return encoding.GetBytes(strtmp);
         }
 
         /// <summary>

@@ -184,8 +184,7 @@ namespace WelnoRel
             // position 0. The array must hold at least every token in the order above, or decode
             // fails partway through.
             Stream wire = new MemoryStream(data, 0, data.Length, false);
-            Schedule schedule = this.decode(wire);
-            return schedule;
+            return this.decode(wire);
         }
 
     }

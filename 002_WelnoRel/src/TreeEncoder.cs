@@ -37,8 +37,7 @@ namespace WelnoRel
 			if (stringEnc.Length > AccessPrivilegeConst.MAX_WIRE_LENGTH)
 				throw new IOException("Encoded length too long");
 
-			byte[] bytesEnc = encoding.GetBytes(stringEnc);
-			return bytesEnc;
+			return encoding.GetBytes(stringEnc);
 		}
 		#endregion
 	}

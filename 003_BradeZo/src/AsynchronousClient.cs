@@ -428,9 +428,9 @@ namespace BradeZo
                         // default user until a logon fills in real values.
                         userInfo.Message="NULL";
                         userInfo.UserName="Operator";
-                        ((AccessPrivilege)userInfo).UserId="NULL";
-                        ((AccessPrivilege)userInfo).UserPass="NULL";
-                        ((AccessPrivilege)userInfo).AccessLevel=1;
+                        userInfo.UserId="NULL";
+                        userInfo.UserPass="NULL";
+                        userInfo.AccessLevel=1;
                         userInfo.EditUser=false;
                         userInfo.DeleteUser=false;
                         userInfo.ChangeUser=false;

@@ -386,7 +386,7 @@ namespace BradeZo
                     Socket client=objState.workSocket;
 
                     // Complete sending the data to the remote device.
-                    int bytesSent = client.EndSend(ar);
+                    client.EndSend(ar);
 
                     // Signal that all bytes have been sent.
                     evSend.Set();
@@ -416,7 +416,6 @@ namespace BradeZo
            
             public static void Create_And_Initialize_UserInfo(StateObject state)
             {
-                     StateObject objState=state;
                     try
                     {
                         
@@ -597,7 +596,6 @@ namespace BradeZo
 
             public static void Create_And_Initialize_Schedule(StateObject state)
             {
-                     StateObject objState=state;
                     try
                     {
                         

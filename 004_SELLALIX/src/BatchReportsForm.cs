@@ -199,13 +199,13 @@ namespace SELLALIX
         private void CheckBatchLogFiles()
         {
             string path = Application.StartupPath + @"\BatchSettings.txt";
-            int index = 0;
+            int maxFiles = 0;
             try
             {
                 using (StreamReader reader = File.OpenText(path))
                 {
                     reader.ReadLine();
-                    index = int.Parse(reader.ReadLine());
+                    maxFiles = int.Parse(reader.ReadLine());
                     reader.Close();
                 }
             }
@@ -218,11 +218,11 @@ namespace SELLALIX
             string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
             IComparer comparer = new CompareFileByDate();
             Array.Sort(files, comparer);
-            // After sorting, the first files.Length - index entries are deleted and the rest are
-            // kept. For example, with 12 files and index 10, files[0] and files[1] go.
-            if (files.Length > index)
+            // After sorting, the first files.Length - maxFiles entries are deleted and the rest are
+            // kept. For example, with 12 files and maxFiles 10, files[0] and files[1] go.
+            if (files.Length > maxFiles)
             {
-                int length = files.Length - index;
+                int length = files.Length - maxFiles;
                 for (int i = 0; i < length; i++)
                 {
                     File.Delete(files[i]);
@@ -236,7 +236,7 @@ namespace SELLALIX
             {
                 if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                 {
-                    bool flag = true;
+                    bool isOvenBatch = true;
                     // Keeps the time column's selection on the same row as the name.
                     this.listBox2.SelectedIndex = this.listBox1.SelectedIndex;
                     string batchID = this.listBox1.SelectedItem.ToString();
@@ -244,15 +244,15 @@ namespace SELLALIX
                     // files use the pressure/flow layout.
                     if (batchID.IndexOf("Moist_") > -1)
                     {
-                        flag = false;
+                        isOvenBatch = false;
                         this.ReadMoistureBatchFile(batchID);
                     }
                     else
                     {
-                        flag = true;
+                        isOvenBatch = true;
                         this.ReadBatchFile(batchID);
                     }
-                    if (flag)
+                    if (isOvenBatch)
                     {
                         // Only "Torr" and "Bar" pick a report. Any other unit leaves the viewer
                         // showing whatever report it already had.
@@ -265,17 +265,17 @@ namespace SELLALIX
                         }
                         if (GloveboxStatusForm.pressType == "Bar")
                         {
-                            BatchReportinBar report2 = new BatchReportinBar();
-                            report2.SetDataSource(this.batchDS);
-                            this.crystalReportViewer1.ReportSource = report2;
+                            BatchReportinBar report = new BatchReportinBar();
+                            report.SetDataSource(this.batchDS);
+                            this.crystalReportViewer1.ReportSource = report;
                             this.crystalReportViewer1.Visible = true;
                         }
                     }
                     else
                     {
-                        BatchMoistureReport report3 = new BatchMoistureReport();
-                        report3.SetDataSource(this.moistureBatchDS);
-                        this.crystalReportViewer1.ReportSource = report3;
+                        BatchMoistureReport report = new BatchMoistureReport();
+                        report.SetDataSource(this.moistureBatchDS);
+                        this.crystalReportViewer1.ReportSource = report;
                         this.crystalReportViewer1.Visible = true;
                     }
                     this.btnDelete.Enabled = true;
@@ -289,41 +289,41 @@ namespace SELLALIX
                     this._deleted = false;
                     if (this.listBox1.SelectedItem != null && this.listBox1.SelectedItem.ToString().Length > 0)
                     {
-                        bool flag2 = true;
+                        bool isOvenBatch = true;
                         this.listBox2.SelectedIndex = this.listBox1.SelectedIndex;
-                        string text2 = this.listBox1.SelectedItem.ToString();
-                        if (text2.IndexOf("Moist_") > -1)
+                        string batchID = this.listBox1.SelectedItem.ToString();
+                        if (batchID.IndexOf("Moist_") > -1)
                         {
-                            flag2 = false;
-                            this.ReadMoistureBatchFile(text2);
+                            isOvenBatch = false;
+                            this.ReadMoistureBatchFile(batchID);
                         }
                         else
                         {
-                            flag2 = true;
+                            isOvenBatch = true;
                             this.ReadBatchFile(this.listBox1.SelectedItem.ToString());
                         }
-                        if (flag2)
+                        if (isOvenBatch)
                         {
                             if (GloveboxStatusForm.pressType == "Torr")
                             {
-                                BatchReport report4 = new BatchReport();
-                                report4.SetDataSource(this.batchDS);
-                                this.crystalReportViewer1.ReportSource = report4;
+                                BatchReport report = new BatchReport();
+                                report.SetDataSource(this.batchDS);
+                                this.crystalReportViewer1.ReportSource = report;
                                 this.crystalReportViewer1.Visible = true;
                             }
                             if (GloveboxStatusForm.pressType == "Bar")
                             {
-                                BatchReportinBar report5 = new BatchReportinBar();
-                                report5.SetDataSource(this.batchDS);
-                                this.crystalReportViewer1.ReportSource = report5;
+                                BatchReportinBar report = new BatchReportinBar();
+                                report.SetDataSource(this.batchDS);
+                                this.crystalReportViewer1.ReportSource = report;
                                 this.crystalReportViewer1.Visible = true;
                             }
                         }
                         else
                         {
-                            BatchMoistureReport report6 = new BatchMoistureReport();
-                            report6.SetDataSource(this.moistureBatchDS);
-                            this.crystalReportViewer1.ReportSource = report6;
+                            BatchMoistureReport report = new BatchMoistureReport();
+                            report.SetDataSource(this.moistureBatchDS);
+                            this.crystalReportViewer1.ReportSource = report;
                             this.crystalReportViewer1.Visible = true;
                         }
                         this.btnDelete.Enabled = true;
@@ -376,7 +376,7 @@ namespace SELLALIX
                 this.listBox1.Items.Clear();
                 string currentDirectory = Application.StartupPath + @"\Logs\Batch\";
                 string[] files = Directory.GetFiles(currentDirectory, "*.CSV");
-                string str2 = string.Empty;
+                string creationTime = string.Empty;
                 this.listBox2.Items.Clear();
                 int index = 0;
                 DateTime[] keys = new DateTime[files.Length];
@@ -390,8 +390,8 @@ namespace SELLALIX
                 for (index = 0; index < files.Length; index++)
                 {
                     this.listBox1.Items.Add(Path.GetFileNameWithoutExtension(files[index]));
-                    str2 = keys[index].ToString("MM-dd-yyyy HH:mm:ss");
-                    this.listBox2.Items.Add(str2);
+                    creationTime = keys[index].ToString("MM-dd-yyyy HH:mm:ss");
+                    this.listBox2.Items.Add(creationTime);
                 }
                 // Delete stays off until a selection has been rendered again.
                 this.btnDelete.Enabled = false;
@@ -409,12 +409,12 @@ namespace SELLALIX
         /// </summary>
         private double GetStdDev(ArrayList list, double avg)
         {
-            double num = 0.0;
+            double sumOfSquares = 0.0;
             for (int i = 0; i < list.Count; i++)
             {
-                num += Math.Pow(Convert.ToDouble(list[i]) - avg, 2.0);
+                sumOfSquares += Math.Pow(Convert.ToDouble(list[i]) - avg, 2.0);
             }
-            return Math.Sqrt(num / ((double)list.Count));
+            return Math.Sqrt(sumOfSquares / list.Count);
         }
 
         /// <summary>
@@ -524,8 +524,8 @@ namespace SELLALIX
                         // instead of adding to the earlier one.
                         if (segment != currentSegment)
                         {
-                            pressureAvg = pressureSum / ((double)pressureValues.Count);
-                            flowAvg = flowSum / ((double)flowValues.Count);
+                            pressureAvg = pressureSum / pressureValues.Count;
+                            flowAvg = flowSum / flowValues.Count;
                             pressureStdDev = this.GetStdDev(pressureValues, pressureAvg);
                             flowStdDev = this.GetStdDev(flowValues, flowAvg);
                             // This runs before the current row is used, so time still holds the
@@ -589,8 +589,8 @@ namespace SELLALIX
                     }
                     // Closes the last segment, which has no following segment change to trigger
                     // it.
-                    pressureAvg = pressureSum / ((double)pressureValues.Count);
-                    flowAvg = flowSum / ((double)flowValues.Count);
+                    pressureAvg = pressureSum / pressureValues.Count;
+                    flowAvg = flowSum / flowValues.Count;
                     pressureStdDev = this.GetStdDev(pressureValues, pressureAvg);
                     flowStdDev = this.GetStdDev(flowValues, flowAvg);
                     this.batchDS.Segment.AddSegmentRow(currentSegment, time.ToString("HH:mm:ss"), pressureValues.Count.ToString(), string.Format("{0:0.##}", pressureAvg), string.Format("{0:0.##}", pressureStdDev), string.Format("{0:0.##}", pressureMax), pressureMaxTime.ToString("HH:mm:ss"), string.Format("{0:0.##}", pressureMin), pressureMinTime.ToString("HH:mm:ss"), string.Format("{0:0.######}", flowAvg), string.Format("{0:0.######}", flowStdDev), string.Format("{0:0.######}", flowMax), flowMaxTime.ToString("HH:mm:ss"), string.Format("{0:0.######}", flowMin), flowMinTime.ToString("HH:mm:ss"));
@@ -637,23 +637,22 @@ namespace SELLALIX
             {
                 string path = Application.StartupPath + @"\Logs\Batch\" + moistureBatchID + ".CSV";
                 char[] separator = new char[] { '=' };
-                string str = string.Empty;
                 reader = new StreamReader(path);
                 string[] strArray = reader.ReadLine().Split(separator);
-                string str2 = strArray[1];
+                string batchID = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
-                string str3 = strArray[1];
+                string operatorName = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
-                string str4 = strArray[1];
+                string startMoisture = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
-                string str5 = Convert.ToDateTime(strArray[1]).ToString("MM-dd-yyyy HH:mm:ss");
+                string startDate = Convert.ToDateTime(strArray[1]).ToString("MM-dd-yyyy HH:mm:ss");
                 strArray = reader.ReadLine().Split(separator);
-                string str6 = strArray[1];
+                string stopMoisture = strArray[1];
                 strArray = reader.ReadLine().Split(separator);
-                string str7 = Convert.ToDateTime(strArray[1]).ToString("MM-dd-yyyy HH:mm:ss");
+                string stopDate = Convert.ToDateTime(strArray[1]).ToString("MM-dd-yyyy HH:mm:ss");
                 // Argument order follows the MoistureMain table's columns, not the order of lines
                 // in the file.
-                this.moistureBatchDS.MoistureMain.AddMoistureMainRow(str2.ToUpper(), str4, str5, str6, str3.ToUpper(), str7);
+                this.moistureBatchDS.MoistureMain.AddMoistureMainRow(batchID.ToUpper(), startMoisture, startDate, stopMoisture, operatorName.ToUpper(), stopDate);
                 reader.Close();
             }
             catch (Exception exception)

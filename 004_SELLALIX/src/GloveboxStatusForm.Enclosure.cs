@@ -99,11 +99,11 @@ namespace SELLALIX
 
                     if (envSettings.MoistureWeldInhibitIgnore)
                     {
-                        ioController.SetARRSValue(17, (double)(1));
+                        ioController.SetARRSValue(17, 1);
                     }
                     else
                     {
-                        ioController.SetARRSValue(17, (double)(0));
+                        ioController.SetARRSValue(17, 0);
                     }
 
 
@@ -143,11 +143,11 @@ namespace SELLALIX
 
                         if (envSettings.HeliumWeldInhibitIgnore)
                         {
-                            ioController.SetARRSValue(18, (double)(1));
+                            ioController.SetARRSValue(18, 1);
                         }
                         else
                         {
-                            ioController.SetARRSValue(18, (double)(0));
+                            ioController.SetARRSValue(18, 0);
                         }
                     }
                     // This runs even when no helium analyzer is configured.
@@ -161,11 +161,11 @@ namespace SELLALIX
                         
                         if (envSettings.OxygenWeldInhibitIgnore)
                         {
-                            ioController.SetARRSValue(19, (double)(1));
+                            ioController.SetARRSValue(19, 1);
                         }
                         else
                         {
-                            ioController.SetARRSValue(19, (double)(0));
+                            ioController.SetARRSValue(19, 0);
                         }
                         oxygenRFillOffSP = envSettings.OxygenFillOffSP;
                         oxygenRFillOnSP = envSettings.OxygenFillOnSP;
@@ -783,7 +783,7 @@ namespace SELLALIX
                 {
                     newRange             = 10;
                     heliumLevel.Maximum  = newRange;
-                    heliumLevel.Value    = (int)Math.Round((ioController.HeliumLevel + dHeliumOffset) * (double)newRange);
+                    heliumLevel.Value    = (int)Math.Round((ioController.HeliumLevel + dHeliumOffset) * newRange);
                     heliumLevelPercentMaxLabel.Text     = "1";
                     heliumLevelPercentHighLabel.Text    = "0.8";
                     heliumLevelPercentMidHighLabel.Text = "0.6";
@@ -972,7 +972,7 @@ namespace SELLALIX
             alarmPanel_Resize(this, EventArgs.Empty);
         }
 
-        void UpdateLightStack(int who)
+        void UpdateLightStack(int alarmBits)
         {
             try
             {
@@ -983,11 +983,11 @@ namespace SELLALIX
                 // LightStatus bits are 1 moisture, 2 oxygen, 4 helium and 8 process. No bits set
                 // lights output 163. Bit 8 lights output 161. Any other alarm bit lights output
                 // 162, so a process alarm takes priority.
-                if (who == 0)
+                if (alarmBits == 0)
                 {
                     ioController.DMCCommand(new String[] { @"CB161;CB162;SB163" }, out szReturn);
                 }
-                else if ((who & 8) == 8) //CB161 "SET"
+                else if ((alarmBits & 8) == 8) //CB161 "SET"
                 {
                     ioController.DMCCommand(@"SB161;CB162;CB163", out szReturn);
                 }

@@ -203,23 +203,23 @@ namespace SELLALIX
                 // The path is built from the startup folder. GetFiles throws if the Logs\Batch
                 // folder does not exist.
                 string directory = System.Windows.Forms.Application.StartupPath + "\\Logs\\Batch\\";
-                string[] dirs = System.IO.Directory.GetFiles(directory, "*.CSV");
+                string[] files = System.IO.Directory.GetFiles(directory, "*.CSV");
                 IComparer myFileByDateComparer = new CompareFileByDate();
 
                 //Sort the files name
-                System.Array.Sort(dirs, myFileByDateComparer);
+                System.Array.Sort(files, myFileByDateComparer);
 
                 // Keeps only the newest _batchMaxFiles batch files. After sorting by
                 // CompareFileByDate the oldest come first, so the first (count - max) entries are
-                // deleted. With 25 files and a limit of 20, n is 5 and dirs[0] through dirs[4] are
+                // deleted. With 25 files and a limit of 20, n is 5 and files[0] through files[4] are
                 // removed.
-                if (dirs.Length > _batchMaxFiles)
+                if (files.Length > _batchMaxFiles)
                 {
                     //delete the file
-                    int n = dirs.Length - _batchMaxFiles;
+                    int n = files.Length - _batchMaxFiles;
                     for (int i = 0; i < n; i++)
                     {
-                        System.IO.File.Delete(dirs[i]);
+                        System.IO.File.Delete(files[i]);
                     }
 
                 }
@@ -718,9 +718,9 @@ namespace SELLALIX
         /// </summary>
         private void btnAirLockClick(OvenRegion oven)
         {
-            Chamber rx = oven.chamber;
+            Chamber chamber = oven.chamber;
             string ovenName = oven.nameStr;
-            GloveboxErrors error = setAirLock(oven, rx);
+            GloveboxErrors error = setAirLock(oven, chamber);
             handleAirLockErrors(error, ovenName);
             oven.UI.UpdateAirLockButton();
         }
@@ -862,9 +862,8 @@ namespace SELLALIX
                     }
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                string test = exc.Message;
             }
         }
 

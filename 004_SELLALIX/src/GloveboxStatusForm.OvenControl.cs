@@ -171,10 +171,10 @@ namespace SELLALIX
             try {
                 // The combobox index is used directly as the table row index. This holds because
                 // reloadPumpDownListBox adds names in table row order with no filtering.
-                PumpDownScheduleDS.ScheduleRow scheduleRow = ((PumpDownScheduleDS.ScheduleDataTable)this.pumpDownScheduleDS.Schedule).Rows[oven.UI.pumpScheduleCombobox.SelectedIndex] as PumpDownScheduleDS.ScheduleRow;
+                PumpDownScheduleDS.ScheduleRow scheduleRow = this.pumpDownScheduleDS.Schedule.Rows[oven.UI.pumpScheduleCombobox.SelectedIndex] as PumpDownScheduleDS.ScheduleRow;
                 if (scheduleRow != null) {
 
-                    c.SetCycles((double)scheduleRow.Cycles);
+                    c.SetCycles(scheduleRow.Cycles);
                     c.SetBackfillHoldTime(scheduleRow.BackfillHoldTime);
                     // Vacuum setpoints are stored in the table unit; "Bar" mode scales them by
                     // CHAMBER_MBARPRESS_FACTOR before they go to the chamber.
@@ -231,12 +231,12 @@ namespace SELLALIX
             oven.UI.DisplayChamberStatus(c);
 
             string measUnit;                // Vacuum Measurement Unit label
-            int highestplace = 0;           // Used for vacuum gauge
-            int decplace = 0;
-            CalculateOvenPressure(oven, c.VacuumPressure, out measUnit, out highestplace, out decplace);
+            int maxVacPressure = 0;         // Used for vacuum gauge
+            int vacPressure = 0;
+            CalculateOvenPressure(oven, c.VacuumPressure, out measUnit, out maxVacPressure, out vacPressure);
             
             //Display updated oven pressure
-            oven.UI.DisplayOvenPressureUI(measUnit, highestplace, decplace);
+            oven.UI.DisplayOvenPressureUI(measUnit, maxVacPressure, vacPressure);
 
             // Update the Door Indicator Pictures
             oven.UI.UpdateDoorGraphics(c.OuterDoorStatus, c.InnerDoorStatus);

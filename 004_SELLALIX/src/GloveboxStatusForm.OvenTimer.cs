@@ -843,12 +843,12 @@ namespace SELLALIX
 
             string mtsMsg;
             int mtsValue;
-            string abc = getObjectBasedOnOven<string>(oven,
+            string strLeakQuery = getObjectBasedOnOven<string>(oven,
                 "LLEAK=?",
                 "RLEAK=?",
                 "R1LEAK=?");
 
-            oven.ioController.DMCCommand(abc, out mtsMsg);            
+            oven.ioController.DMCCommand(strLeakQuery, out mtsMsg);            
             
             // The reply's second character is taken as the leak flag. A reply shorter than 2
             // characters makes Substring throw to the caller.

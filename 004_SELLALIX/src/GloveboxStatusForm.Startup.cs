@@ -319,7 +319,7 @@ namespace SELLALIX
                     oven.tempControllerPowerOn();
                 }
 
-                string sTcErrChamber1 = "";
+                string sTcErr = "";
 
                 // A connection check runs only when a temperature controller is present. Each
                 // result goes to UpdateErrMsg, and resetErrMsg is called at the end of the
@@ -329,8 +329,8 @@ namespace SELLALIX
                     SplashForm.UpdateProgress("Connecting to " + oven.nameStr + " Temp. Controller...", true);
                     if (oven.isTempControllerPresent)
                     {
-                        sTcErrChamber1 = oven.verifyTempControllerConnection();
-                        UpdateErrMsg(sTcErrChamber1);
+                        sTcErr = oven.verifyTempControllerConnection();
+                        UpdateErrMsg(sTcErr);
                     }
                 }
                 InitializeEnclosure();
@@ -341,7 +341,7 @@ namespace SELLALIX
                 SystemStatusTimer.Interval = 1000;
                 SystemStatusTimer.Enabled = true;
 
-                ((NineRays.Win.Widgets.ValuePresenter)heliumLevel).Value = Convert.ToInt32(_MaxHeliumPercent);
+                heliumLevel.Value = Convert.ToInt32(_MaxHeliumPercent);
                 
                 // The batch log folders must exist before the batch timers below can write into
                 // them.
@@ -434,10 +434,10 @@ namespace SELLALIX
                     , OvenScheduleXmlFileName
                     , OnOvenScheduleFileChanged);
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
                 if (ioController != null)
-                    ioController.LogMsg(string.Format("[InitializeMain()] Exception0: {0}", ex1.Message));
+                    ioController.LogMsg(string.Format("[InitializeMain()] Exception0: {0}", ex.Message));
             }
             #endregion
             #region Initialize PumpDown Schedule DataSet
@@ -451,10 +451,10 @@ namespace SELLALIX
                                                                 , PumpDownScheduleXmlFileName
                                                                 , OnPumpDownScheduleFileChanged);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 if (ioController != null)
-                    ioController.LogMsg(string.Format("[InitializeMain()] Exception1: {0}", ex2.Message));
+                    ioController.LogMsg(string.Format("[InitializeMain()] Exception1: {0}", ex.Message));
             }
             #endregion
             return true;
@@ -472,9 +472,9 @@ namespace SELLALIX
             {
                 setMaxOpeningDoorTemp(oven);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception ex)
             {
-                oven.ioController.LogMsg(string.Format("[InitializeDoorOpeningThreshold()] Exception1: {0}", ex3.Message));
+                oven.ioController.LogMsg(string.Format("[InitializeDoorOpeningThreshold()] Exception1: {0}", ex.Message));
             }
             #endregion
         }
@@ -661,12 +661,12 @@ namespace SELLALIX
                     }
                 }
             }
-            catch (Exception ex4)
+            catch (Exception ex)
             {
                 // The controllers are built after the settings are read, so there may be no log
                 // yet.
                 if (ioController != null)
-                    ioController.LogMsg(string.Format("[ReadSystemConfigInfo()] Exception1: {0}", ex4.Message));
+                    ioController.LogMsg(string.Format("[ReadSystemConfigInfo()] Exception1: {0}", ex.Message));
             }
             #endregion
         }

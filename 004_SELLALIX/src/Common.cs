@@ -18,10 +18,10 @@ namespace SELLALIX
         public static void CreateDirectoryInPath(string relativePath)
         {
             // Plain concatenation adds no separator, so relativePath must begin with one.
-            string dirRetrunCheck = Application.StartupPath + relativePath;
-            if (!Directory.Exists(dirRetrunCheck))
+            string directory = Application.StartupPath + relativePath;
+            if (!Directory.Exists(directory))
             {
-                Directory.CreateDirectory(dirRetrunCheck);
+                Directory.CreateDirectory(directory);
             }
         }
         public static bool isFileExists(string filename)

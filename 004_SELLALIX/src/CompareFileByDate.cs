@@ -11,11 +11,11 @@ namespace SELLALIX
         /// </summary>
         int IComparer.Compare(Object a, Object b)
         {
-            FileInfo a1 = new FileInfo((string)a);
-            FileInfo b1 = new FileInfo((string)b);
+            FileInfo aFile = new FileInfo((string)a);
+            FileInfo bFile = new FileInfo((string)b);
 
-            DateTime aDate = a1.CreationTime;
-            DateTime bDate = b1.CreationTime;
+            DateTime aDate = aFile.CreationTime;
+            DateTime bDate = bFile.CreationTime;
 
             return DateTime.Compare(aDate, bDate);
         }

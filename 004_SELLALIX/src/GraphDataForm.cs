@@ -2135,11 +2135,11 @@ namespace SELLALIX
                         for (int i = 0; i < ((DataLogDS)graphDataDS).DataLog.Rows.Count; i++)
                         {
                             DataLogDS.DataLogRow dataLogRow = ((DataLogDS)graphDataDS).DataLog.Rows[i] as DataLogDS.DataLogRow;
-                            DataLogDS.LevelDataRow[] rows3 = dataLogRow.GetLevelDataRows();
+                            DataLogDS.LevelDataRow[] levelDataRows = dataLogRow.GetLevelDataRows();
 
-                            for (int j = 0; (rows3 != null) && (j < rows3.Length); j++)
+                            for (int j = 0; (levelDataRows != null) && (j < levelDataRows.Length); j++)
                             {
-                                DataLogDS.LevelDataRow levelDataRow = rows3[j];
+                                DataLogDS.LevelDataRow levelDataRow = levelDataRows[j];
                                 stringBuilder.Append(string.Format("{0}", levelDataRow.LogTime));
                                 stringBuilder.Append(string.Format(",{0}", levelDataRow.EnvPress));
                                 stringBuilder.Append(string.Format(",{0}", levelDataRow.Moisture));
@@ -2232,8 +2232,8 @@ namespace SELLALIX
                         // FileMode.Create overwrites an existing file. FileShare.None makes the
                         // open fail if another program holds the file, and the catch reports that.
                         // Closing the writer also closes the stream.
-                        using (FileStream stream5 = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write, FileShare.None))
-                        using (StreamWriter writer = new StreamWriter(stream5))
+                        using (FileStream stream = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                        using (StreamWriter writer = new StreamWriter(stream))
                         {
                             writer.Write(stringBuilder.ToString());
                             writer.Flush();

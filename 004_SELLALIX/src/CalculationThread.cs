@@ -152,8 +152,8 @@ namespace SELLALIX
                         }
 
                         // Fill in data ..... from the end of the datalog to the beginning
-                        DateTime logTime1;
-                        logTime1 = DateTime.MaxValue;
+                        DateTime logTime;
+                        logTime = DateTime.MaxValue;
 
                         double level = 0;
                         int logTimeOffsetSeconds = 0;
@@ -174,13 +174,13 @@ namespace SELLALIX
                                 {
                                     if (stoppingThread) return;
                                     ZalroNo.DateDataLogDS.LevelDataRow levelData = levelDatas[i];
-                                    logTime1 = DateTime.Parse(levelData.LogTime);
+                                    logTime = DateTime.Parse(levelData.LogTime);
 
                                     // First log time is the end point of the calculation
                                     if (logLastTime == DateTime.MinValue)
                                         logLastTime = DateTime.Parse(levelDatas[levelDatas.Length - 1].LogTime);
                                     // Calulate the time diff
-                                    logTimeOffsetSeconds = (int)(logTime1 - logLastTime).TotalSeconds;
+                                    logTimeOffsetSeconds = (int)(logTime - logLastTime).TotalSeconds;
 
                                     lastDataPointIndex = firstDataPointIndex;
 
@@ -206,7 +206,7 @@ namespace SELLALIX
 
                                         // Values come back as either int or double; both are
                                         // turned into a double.
-                                        if (((object)(levelData[selectedLevelDataIndexes[lvlDataIndex] + 1])) is int)
+                                        if (levelData[selectedLevelDataIndexes[lvlDataIndex] + 1] is int)
                                             level = Convert.ToDouble(levelData[selectedLevelDataIndexes[lvlDataIndex] + 1]);
                                         else
                                             level = (double)levelData[selectedLevelDataIndexes[lvlDataIndex] + 1];

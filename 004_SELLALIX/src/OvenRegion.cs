@@ -373,8 +373,6 @@ namespace SELLALIX
             /// </summary>
             public void DisplayOvenStatusUI()
             {
-                string ovenStatusMsg = string.Empty;
-
                 if (parent.stopReason == stopStatus.OVERTEMP_ABORT)
                 {
                     UpdateOvenStatus(OvenRegion.winforms.OvenStatusUI.OVERTEMP_ABORT);
@@ -510,7 +508,7 @@ namespace SELLALIX
                 vacPressureMaxLabel.Text = MaxVacPressure.ToString();               //Torr:Milli
 
                 vacPressureLevel.Maximum = MaxVacPressure;
-                vacPressureLevel.Value = (int)VacPressure;
+                vacPressureLevel.Value = VacPressure;
 
                 currentVacuumTextBox.Text = VacPressure.ToString("f0") + unit;
             }

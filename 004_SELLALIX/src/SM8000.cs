@@ -602,7 +602,7 @@ namespace SELLALIX
             // taken from AccessLevel.
             nRet = _db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription);
             // This item accepts return values 1 to 3, and the value is passed on to the form.
-            if (nRet.Equals(3) || nRet.Equals(2) || nRet.Equals(1))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel) || nRet.Equals((int)enumAccessPrivilege.Operator))
             {
                 try
                 {
@@ -639,7 +639,7 @@ namespace SELLALIX
             int nRet = _db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription);
             // Only return values 2 and 3 are admitted here, as in the graph, batch and calibration
             // handlers.
-            if (nRet.Equals(3) || nRet.Equals(2))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel))
             {
                 pumpDownAndOvenSettingsForm = PumpDownAndOvenSettingsForm.GetInstace();
                 pumpDownAndOvenSettingsForm.MdiParent = this;
@@ -681,7 +681,7 @@ namespace SELLALIX
             string sAccessPrivilege = string.Empty;
             string sDescription = string.Empty;
             int nRet = _db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription);
-            if (nRet.Equals(3) || nRet.Equals(2))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel))
             {
                 graphDataForm = GraphDataForm.GetInstace();
                 graphDataForm.MdiParent = this;
@@ -995,7 +995,7 @@ namespace SELLALIX
             string sAccessPrivilege = string.Empty;
             string sDescription = string.Empty;
             int nRet = _db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription);
-            if (nRet.Equals(3) || nRet.Equals(2))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel))
             {
                 try
                 {
@@ -1019,7 +1019,7 @@ namespace SELLALIX
             string sAccessPrivilege = string.Empty;
             string sDescription = string.Empty;
             int nRet = _db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription);
-            if (nRet.Equals(3) || nRet.Equals(2))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel))
             {
                 try
                 {
@@ -1067,7 +1067,7 @@ namespace SELLALIX
             string sAccessPrivilege = string.Empty;
             string sDescription = string.Empty;
             int nRet = (_db.GetAccessPrivilege(UserName, ref sAccessPrivilege, ref sDescription));
-            if (nRet.Equals(3) || nRet.Equals(2))
+            if (nRet.Equals((int)enumAccessPrivilege.Admin) || nRet.Equals((int)enumAccessPrivilege.HighAccessLevel))
             {
                 // Needs the status window to exist and OvenRegion.ovens to hold at least three
                 // entries.

@@ -67,7 +67,7 @@ namespace Tests
             }
 
             Assert.Equal("1.50", FormDriver.Get<TextBox>(status, "envPressureCurrTextBox").Text);
-            Assert.Equal("-59.95", FormDriver.Get<TextBox>(status, "moistureLeveCurrlTextBox").Text);
+            Assert.Equal("-59.95", FormDriver.Get<TextBox>(status, "moistureLevelCurrTextBox").Text);
             Assert.Equal("12.50", FormDriver.Get<TextBox>(status, "oxygenLevelCurrTextBox").Text);
             Assert.Equal("5.0", FormDriver.Get<TextBox>(status, "heliumLevelCurrTextBox").Text);
             Assert.Equal("50mT", FormDriver.Get<TextBox>(status, "leftVacPressureCurrTextBox").Text);

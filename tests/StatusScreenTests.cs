@@ -126,7 +126,7 @@ namespace Tests
             string batch = "T" + DateTime.Now.Ticks;
             string csv = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "Batch", "Moist_" + batch + ".CSV");
             FormDriver.Call(status, "SystemStatusTimer_Elapsed", null, null);
-            string reading = FormDriver.Get<TextBox>(status, "moistureLeveCurrlTextBox").Text;
+            string reading = FormDriver.Get<TextBox>(status, "moistureLevelCurrTextBox").Text;
             string shownStop = null;
             try
             {

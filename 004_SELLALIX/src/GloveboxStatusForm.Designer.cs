@@ -40,7 +40,7 @@ namespace SELLALIX
             this.label9 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.moistureLevelMinLabel = new System.Windows.Forms.Label();
-            this.moistureLeveCurrlTextBox = new System.Windows.Forms.TextBox();
+            this.moistureLevelCurrTextBox = new System.Windows.Forms.TextBox();
             this.moistPurgingProgressBar = new System.Windows.Forms.ProgressBar();
             this.oxygenLevelLabel = new System.Windows.Forms.Label();
             this.oxygenLevel = new NineRays.Win.Widgets.AdvancedThermometer();
@@ -509,16 +509,16 @@ namespace SELLALIX
             this.moistureLevelMinLabel.Text = "-100";
             this.moistureLevelMinLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // moistureLeveCurrlTextBox
+            // moistureLevelCurrTextBox
             // 
-            this.moistureLeveCurrlTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.moistureLeveCurrlTextBox.Location = new System.Drawing.Point(115, 358);
-            this.moistureLeveCurrlTextBox.Name = "moistureLeveCurrlTextBox";
-            this.moistureLeveCurrlTextBox.ReadOnly = true;
-            this.moistureLeveCurrlTextBox.Size = new System.Drawing.Size(86, 20);
-            this.moistureLeveCurrlTextBox.TabIndex = 14;
-            this.moistureLeveCurrlTextBox.TabStop = false;
-            this.moistureLeveCurrlTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.moistureLevelCurrTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.moistureLevelCurrTextBox.Location = new System.Drawing.Point(115, 358);
+            this.moistureLevelCurrTextBox.Name = "moistureLevelCurrTextBox";
+            this.moistureLevelCurrTextBox.ReadOnly = true;
+            this.moistureLevelCurrTextBox.Size = new System.Drawing.Size(86, 20);
+            this.moistureLevelCurrTextBox.TabIndex = 14;
+            this.moistureLevelCurrTextBox.TabStop = false;
+            this.moistureLevelCurrTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // moistPurgingProgressBar
             // 
@@ -3393,7 +3393,7 @@ namespace SELLALIX
             this.Controls.Add(this.oxygenLevel);
             this.Controls.Add(this.oxygenLevelLabel);
             this.Controls.Add(this.moistPurgingProgressBar);
-            this.Controls.Add(this.moistureLeveCurrlTextBox);
+            this.Controls.Add(this.moistureLevelCurrTextBox);
             this.Controls.Add(this.moistureLevelMinLabel);
             this.Controls.Add(this.label15);
             this.Controls.Add(this.label9);

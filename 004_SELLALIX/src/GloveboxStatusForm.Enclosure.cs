@@ -632,7 +632,7 @@ namespace SELLALIX
                 envPressureLevel.Value = envPressureLevel.Minimum;
                 envPressureCurrTextBox.Text = string.Empty;
                 moistureLevel.Value = moistureLevel.Minimum;
-                moistureLeveCurrlTextBox.Text = string.Empty;
+                moistureLevelCurrTextBox.Text = string.Empty;
                 oxygenLevel.Value = oxygenLevel.Minimum;
                 oxygenLevelCurrTextBox.Text = string.Empty;
                 heliumLevel.Value = heliumLevel.Minimum;
@@ -672,11 +672,11 @@ namespace SELLALIX
                 }
                 if (ioController.MoistureLevel + dMoistureOffset >= minAllowsable)
                 {
-                    moistureLeveCurrlTextBox.Text = (ioController.MoistureLevel + dMoistureOffset).ToString("f2");
+                    moistureLevelCurrTextBox.Text = (ioController.MoistureLevel + dMoistureOffset).ToString("f2");
                 }
                 else
                 {
-                    moistureLeveCurrlTextBox.Text = "Error";
+                    moistureLevelCurrTextBox.Text = "Error";
                 }
                 if (!ioController.PurgingOn)
                 {

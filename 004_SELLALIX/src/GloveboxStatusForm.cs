@@ -99,7 +99,7 @@ namespace SELLALIX
         private System.Windows.Forms.TextBox envPressureCurrTextBox;
         private System.Windows.Forms.TextBox heliumLevelCurrTextBox;
         private System.Windows.Forms.TextBox oxygenLevelCurrTextBox;
-        private System.Windows.Forms.TextBox moistureLeveCurrlTextBox;
+        private System.Windows.Forms.TextBox moistureLevelCurrTextBox;
         private System.Windows.Forms.TextBox rightSegTimeRemainingTextBox;
         private System.Windows.Forms.PictureBox evvoliaLogoPictureBox;
         private System.Windows.Forms.PictureBox benchmarkLogoPictureBox;

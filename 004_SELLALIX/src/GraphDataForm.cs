@@ -1498,7 +1498,7 @@ namespace SELLALIX
             this.FilterButton.TabIndex = 26;
             this.FilterButton.Text = "Filter";
             this.FilterButton.UseVisualStyleBackColor = true;
-            this.FilterButton.Click += new System.EventHandler(this.button2_Click);
+            this.FilterButton.Click += new System.EventHandler(this.FilterButton_Click);
             // 
             // ResetFilterButton
             // 
@@ -1508,7 +1508,7 @@ namespace SELLALIX
             this.ResetFilterButton.TabIndex = 27;
             this.ResetFilterButton.Text = "Reset Filter";
             this.ResetFilterButton.UseVisualStyleBackColor = true;
-            this.ResetFilterButton.Click += new System.EventHandler(this.button3_Click);
+            this.ResetFilterButton.Click += new System.EventHandler(this.ResetFilterButton_Click);
             // 
             // groupBox1
             // 
@@ -1616,7 +1616,7 @@ namespace SELLALIX
             this.graphsnapshotButton.TabIndex = 18;
             this.graphsnapshotButton.Text = "Snapshot from Graph";
             this.graphsnapshotButton.UseVisualStyleBackColor = true;
-            this.graphsnapshotButton.Click += new System.EventHandler(this.button1_Click);
+            this.graphsnapshotButton.Click += new System.EventHandler(this.graphsnapshotButton_Click);
             // 
             // graph
             // 
@@ -2300,7 +2300,7 @@ namespace SELLALIX
         /// The range is set on the current X axis only, so the next redraw, which builds a new X
         /// axis, drops it.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void FilterButton_Click(object sender, EventArgs e)
         {
             if (graph.XAxes.Count >= 1)
             {
@@ -2339,7 +2339,7 @@ namespace SELLALIX
         /// Reset filter forces a recalculation. The redraw builds a new X axis with the default
         /// range, which drops the filter.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void ResetFilterButton_Click(object sender, EventArgs e)
         {
             if (graph.XAxes.Count >= 1)
             {
@@ -2360,7 +2360,7 @@ namespace SELLALIX
         /// of the same day replaces the first. The bitmap is 20 px larger than the graph in each
         /// direction.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void graphsnapshotButton_Click(object sender, EventArgs e)
         {
             if (graph.XAxes.Count >= 1)
             {

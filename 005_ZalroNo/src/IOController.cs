@@ -668,8 +668,7 @@ namespace ZalroNo
             sControllerVersion = GetPLCVersion();
         }
         /// <summary>
-        /// Returns true on success. The local "failed" flag is actually true when the download
-        /// succeeded. In simulation nothing is sent and the method reports success.
+        /// Returns true on success. In simulation nothing is sent and the method reports success.
         /// </summary>
         public bool DownLoadAppProgramFromFile(string sFileName, bool disableDownload = false)
         {
@@ -680,7 +679,7 @@ namespace ZalroNo
             }
 
             long error;
-            bool failed = true;
+            bool succeeded = true;
             string command;
 
             try
@@ -705,7 +704,7 @@ namespace ZalroNo
                     Thread.Sleep(3000);
                     if (error != 0)
                     {
-                        failed = false;
+                        succeeded = false;
                         LogComm(string.Format("[DownLoadAppProgramFromFile('{0}') Failed]/", sFileName));
 
                         // On a failed download, all threads are halted with HX before the
@@ -744,13 +743,13 @@ namespace ZalroNo
             }
             catch (Exception Ex)
             {
-                failed = false;
+                succeeded = false;
                 LogComm(string.Format("DownLoadAppProgramFromFile: {0}/", Ex.Message));
                 // Rethrowing this way loses the original stack trace. isDownloaded is left
                 // unchanged.
                 throw Ex;
             }
-            isDownloaded = failed;
+            isDownloaded = succeeded;
             return isDownloaded;
         }
 

@@ -562,7 +562,7 @@ namespace ZalroNo
         /// </summary>
         public void DMCCommand(string cmd, out string receive)
         {
-            int nRespLength;
+            int nError;
             receive = string.Empty;
 
             // In simulation only STATUS reads return data, taken from the two digits at positions
@@ -620,9 +620,9 @@ namespace ZalroNo
 
                     // The call returns a gclib error code, not a length. Anything other than 0 is
                     // turned into an exception so that a retry follows.
-                    nRespLength = Convert.ToInt32(apiCommand(cmd, out receive));
-                    if (nRespLength != 0)
-                        throw new Exception(GError(nRespLength));
+                    nError = Convert.ToInt32(apiCommand(cmd, out receive));
+                    if (nError != 0)
+                        throw new Exception(GError(nError));
 
                     LogComm("<= " + receive + "/");
 
@@ -637,9 +637,9 @@ namespace ZalroNo
                     {
 
                         LogComm("=> " + cmd + "/");
-                        nRespLength = Convert.ToInt32(apiCommand(cmd, out receive));
-                        if (nRespLength != 0)
-                            throw new Exception(GError(nRespLength));
+                        nError = Convert.ToInt32(apiCommand(cmd, out receive));
+                        if (nError != 0)
+                            throw new Exception(GError(nError));
                         LogComm("<= " + receive + "/");
                     }
                 }
@@ -650,9 +650,9 @@ namespace ZalroNo
                         lock (thisLock)
                         {
                             LogComm("=> " + cmd + "/");
-                            nRespLength = Convert.ToInt32(apiCommand(cmd, out receive));
-                            if (nRespLength != 0)
-                                throw new Exception(GError(nRespLength));
+                            nError = Convert.ToInt32(apiCommand(cmd, out receive));
+                            if (nError != 0)
+                                throw new Exception(GError(nError));
                             LogComm("<= " + receive + "/");
                         }
                     }
@@ -1207,8 +1207,8 @@ namespace ZalroNo
                         {
                             // Opens the controller directly with the DR and MG subscriptions, i.e.
                             // data records and messages.
-                            long lFoundLength = apiOpen(this.sControllerIPAddress + " --direct -s DR -s MG");
-                            if (lFoundLength == G_NO_ERROR)
+                            long lError = apiOpen(this.sControllerIPAddress + " --direct -s DR -s MG");
+                            if (lError == G_NO_ERROR)
                             {
                                 LogComm("Controller Connected - /");
                                 isConnected = true;

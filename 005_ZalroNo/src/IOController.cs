@@ -317,7 +317,7 @@ namespace ZalroNo
         public string GVersion()
         {
 
-            long error = DllGVersion(Buffer_, 500000);
+            long error = DllGVersion(Buffer_, BufferSize_);
             if (error == G_NO_ERROR)
             {
                 return Buffer_.ToString();
@@ -327,7 +327,7 @@ namespace ZalroNo
 
         public string GAddresses()
         {
-            long error = DllGAddresses(Buffer_, 500000);
+            long error = DllGAddresses(Buffer_, BufferSize_);
 
             if (error == G_NO_ERROR)
             {

@@ -289,8 +289,7 @@ namespace ZalroNo
 
         public long apiOpen(string address)
         {
-            long ret = DllGOpen(address, ref hDmc);
-            return ret;
+            return DllGOpen(address, ref hDmc);
         }
 
         /// <summary>
@@ -360,8 +359,7 @@ namespace ZalroNo
 
         public long apiProgramDownloadFile(string file_path, string preprocessor)
         {
-            long error = DllGProgramDownloadFile(hDmc, file_path, preprocessor);
-            return error;
+            return DllGProgramDownloadFile(hDmc, file_path, preprocessor);
         }
 
         /// <summary>
@@ -394,7 +392,7 @@ namespace ZalroNo
             }
 
             List<double> outputList = new List<double>();
-            long error = DllGArrayUpload(hDmc, array_name, first, last, (long)1, Buffer_, BufferSize_);
+            long error = DllGArrayUpload(hDmc, array_name, first, last, 1, Buffer_, BufferSize_);
 
             if (error == G_NO_ERROR)
             {

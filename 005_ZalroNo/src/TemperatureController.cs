@@ -352,38 +352,38 @@ namespace ZalroNo
       }
       else
       {
-        ushort startAddressS1 = 8;
+        ushort writeID = 8;
         byte unitS1 = Convert.ToByte(0);
 
-        byte[] read_cmd = new byte[4];
+        byte[] setpointBytes = new byte[4];
         try
         {
           // Each setpoint is written as a 4-byte float with its bytes reversed, so the register
           // pair gets the high-order bytes first on a little-endian host.
-          read_cmd = BitConverter.GetBytes(float.Parse(sp[0].ToString()));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S1, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse(sp[0].ToString()));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S1, setpointBytes);
           Thread.Sleep(100);
 
-          read_cmd = BitConverter.GetBytes(float.Parse(sp[1].ToString()));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S2, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse(sp[1].ToString()));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S2, setpointBytes);
           Thread.Sleep(100);
 
-          read_cmd = BitConverter.GetBytes(float.Parse(sp[2].ToString()));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S3, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse(sp[2].ToString()));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S3, setpointBytes);
           Thread.Sleep(100);
 
-          read_cmd = BitConverter.GetBytes(float.Parse(sp[3].ToString()));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S4, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse(sp[3].ToString()));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S4, setpointBytes);
 
           Thread.Sleep(100);
 
-          read_cmd = BitConverter.GetBytes(float.Parse(sp[4].ToString()));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S5, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse(sp[4].ToString()));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S5, setpointBytes);
           Thread.Sleep(100);
 
         }
@@ -406,29 +406,29 @@ namespace ZalroNo
       }
       else
       {
-        ushort startAddressS1 = 8;
+        ushort writeID = 8;
         byte unitS1 = Convert.ToByte(0);
 
-        byte[] read_cmd = new byte[4];
+        byte[] setpointBytes = new byte[4];
         try
         {
           // The WATLOW path writes 20.0 rather than 0 to all five setpoint registers, while OMEGA
           // gets zeros.
-          read_cmd = BitConverter.GetBytes(float.Parse("20"));
-          Array.Reverse(read_cmd);
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S1, read_cmd);
+          setpointBytes = BitConverter.GetBytes(float.Parse("20"));
+          Array.Reverse(setpointBytes);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S1, setpointBytes);
           Thread.Sleep(100);
 
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S2, read_cmd);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S2, setpointBytes);
           Thread.Sleep(100);
 
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S3, read_cmd);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S3, setpointBytes);
           Thread.Sleep(100);
 
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S4, read_cmd);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S4, setpointBytes);
           Thread.Sleep(100);
 
-          MBmaster.WriteMultipleRegister(startAddressS1, unitS1, (ushort)SETPOINT_S5, read_cmd);
+          MBmaster.WriteMultipleRegister(writeID, unitS1, (ushort)SETPOINT_S5, setpointBytes);
           Thread.Sleep(100);
 
         }

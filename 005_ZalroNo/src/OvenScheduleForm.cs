@@ -292,12 +292,12 @@ namespace ZalroNo
         /// The argument is the Enabled state for every schedule-level control: false locks them,
         /// true unlocks them.
         /// </summary>
-        private void DisableScheduleObjects(bool f)
+        private void DisableScheduleObjects(bool enabled)
         {
             OverTempAbortUpDown.Enabled = ovenTypecomboBox.Enabled = chkBatchLog.Enabled = ovenControlMethodComboBox.Enabled = 
             this.scheduleNameTextBox.Enabled = scheduleLabel.Enabled = ovenControlMethodLabel.Enabled = 
             ovenTypeLabel.Enabled = overTempAbortSPLabel.Enabled = overTempAbortLabelC.Enabled = 
-            ovenAssignmentComboBox.Enabled = ovenAssignmentLabel.Enabled =  f;
+            ovenAssignmentComboBox.Enabled = ovenAssignmentLabel.Enabled =  enabled;
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace ZalroNo
         private string scheduleName;
 
         /// <summary>
-        /// The name box starts with the given name. The flag is true for the first prompt and
+        /// The name box starts with the given name. firstPrompt is true for the first prompt and
         /// false when the caller asks again because the name is already in use.
         /// </summary>
-        public NewScheduleNameForm(string scheduleName, bool flag)
+        public NewScheduleNameForm(string scheduleName, bool firstPrompt)
         {
             this.InitializeComponent();
 
@@ -30,7 +30,7 @@ namespace ZalroNo
             this.scheduleNameTextBox.Text = scheduleName;
             this.scheduleNameTextBox.SelectAll();
 
-            if (flag)
+            if (firstPrompt)
             {
                 this.promptLabel.Text = "Enter a new schedule name.";
             }

@@ -1744,10 +1744,10 @@ namespace ZalroNo
 			bool batchLog = false;
 			string assignment = string.Empty;
 			string [] tempstringarr =null;
-			char [] timestringarr ={';'};
-			char [] stringarr ={'='};
+			char [] fieldSeparator ={';'};
+			char [] keySeparator ={'='};
 
-			string ine = string.Empty;
+			string line = string.Empty;
 			ArrayList arrayList = new ArrayList();
 
 
@@ -1763,12 +1763,12 @@ namespace ZalroNo
 					{
 						using (StreamReader sr = System.IO.File.OpenText(openFileDialog1.FileName)) 
 						{
-							while((ine = sr.ReadLine()) != null) 
+							while((line = sr.ReadLine()) != null) 
 							{
 								// Every line must contain '='. A line without one, blank lines
 								// included, ends the import with the read error. Only the text
 								// between the first and second '=' is kept.
-								tempstringarr= ine.Split(stringarr);
+								tempstringarr= line.Split(keySeparator);
 
 								switch(tempstringarr[0])
 								{
@@ -1842,7 +1842,7 @@ namespace ZalroNo
 				{
 					for (int i=0;i<arrayList.Count;i++)
 					{
-						tempstringarr=arrayList[i].ToString().Split(timestringarr);
+						tempstringarr=arrayList[i].ToString().Split(fieldSeparator);
 						// Segment entries without exactly five ';' parts are skipped without
 						// notice. Numbers are parsed in the current culture.
 						if (tempstringarr.Length==5)

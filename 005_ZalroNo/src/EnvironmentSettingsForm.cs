@@ -239,7 +239,7 @@ namespace ZalroNo
                     oxygenPurgeOnSPUpDown.Minimum = oxygenPurgeOffSPUpDown.Value + increment;
                     oxygenPurgeOnSPUpDown.Maximum = new decimal(25);
                     oxygenPurgeOffSPUpDown.Maximum = oxygenPurgeOnSPUpDown.Value - increment;
-                    oxygenPurgeOffSPUpDown.Minimum = Convert.ToDecimal(increment);
+                    oxygenPurgeOffSPUpDown.Minimum = increment;
 
                     oxygenAlarmLevelUpDown.Increment = oxygenPurgeOnSPUpDown.Increment = oxygenPurgeOffSPUpDown.Increment = oxygenInhibitUpDown.Increment = increment;
                     oxygenAlarmLevelUpDown.DecimalPlaces = oxygenPurgeOnSPUpDown.DecimalPlaces = oxygenPurgeOffSPUpDown.DecimalPlaces = oxygenInhibitUpDown.DecimalPlaces = 1;
@@ -279,7 +279,7 @@ namespace ZalroNo
 			{
 				// The maximum is set before Fill Off is loaded, so a stored value above
 				// HeliumMaxPercent is rejected and the default is tried.
-				heliumFillOffSPUpDown.Maximum = (decimal) this.envSettings.HeliumMaxPercent;
+				heliumFillOffSPUpDown.Maximum = this.envSettings.HeliumMaxPercent;
 			
 
 				SetNumericUpDown(heliumAlarmLevelUpDown, this.envSettings.HeliumAlarmLevel, 15.0);
@@ -311,11 +311,11 @@ namespace ZalroNo
 		{
 			try
 			{
-				numUpDown.Value = (decimal) (Double) newValue;
+				numUpDown.Value = (decimal) newValue;
 			}
 			catch
 			{
-				numUpDown.Value = (decimal) (Double) defaultValue;
+				numUpDown.Value = (decimal) defaultValue;
 			}
 		}
 

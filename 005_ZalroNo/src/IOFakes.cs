@@ -53,7 +53,6 @@ namespace ZalroNo
             {
                 return;
             }
-            DateTime lastModified = File.GetLastWriteTime(path);
 
             using (TextFieldParser logFile = new TextFieldParser(path))
             {
@@ -87,8 +86,6 @@ namespace ZalroNo
         /// </summary>
         public static void UpdateValues(ArrayType type, int size)
         {
-            string dir_path = AppDomain.CurrentDomain.BaseDirectory;
-            string filename = string.Empty;
             switch (type)
             {
                 case ArrayType.ANA:

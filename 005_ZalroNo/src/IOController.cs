@@ -380,7 +380,7 @@ namespace ZalroNo
 
                     case "ANA":
                         IOFakes.UpdateValues(IOFakes.ArrayType.ANA, last);
-                        return IOFakes.ANASData;
+                        return IOFakes.ANAData;
 
                     case "STATUS":
                         IOFakes.UpdateValues(IOFakes.ArrayType.STATUS, last);

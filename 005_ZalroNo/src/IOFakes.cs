@@ -26,7 +26,7 @@ namespace ZalroNo
             }
         }
 
-        public static List<double> ANASData
+        public static List<double> ANAData
         {
             get
             {

@@ -1864,11 +1864,11 @@ namespace ZalroNo
 		{
 			string scheduleName = this.ovenSchedulesListBox.SelectedItem.ToString();
 			
-			NewScheduleNameForm dialog1 = new NewScheduleNameForm(scheduleName, true);
-			DialogResult result1 = dialog1.ShowDialog();
-			if (result1 == DialogResult.OK)
+			NewScheduleNameForm saveAsDialog = new NewScheduleNameForm(scheduleName, true);
+			DialogResult saveAsResult = saveAsDialog.ShowDialog();
+			if (saveAsResult == DialogResult.OK)
 			{
-				scheduleName = dialog1.ScheduleName;
+				scheduleName = saveAsDialog.ScheduleName;
 			}
 			else
 			{

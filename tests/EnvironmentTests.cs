@@ -59,7 +59,7 @@ namespace Tests
                 using (EnvironmentSettingsForm dialog = new EnvironmentSettingsForm(settings, (int)GloveboxAccessLevel.SERVICE))
                 {
                     dialog.Show();
-                    FormDriver.Get<NumericUpDown>(dialog, "oxygenAlarmLeve2lUpDown").Value = 12.5m;
+                    FormDriver.Get<NumericUpDown>(dialog, "oxygenAlarmLevel2UpDown").Value = 12.5m;
                     FormDriver.Get<NumericUpDown>(dialog, "oxygenInhibit2UpDown").Value = 3.5m;
                     FormDriver.Get<CheckBox>(dialog, "ckbIgnoreO2WI2").Checked = true;
                     FormDriver.Click(dialog, "okButton_Click");

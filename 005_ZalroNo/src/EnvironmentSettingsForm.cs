@@ -56,7 +56,7 @@ namespace ZalroNo
 		private Label oxygenFillOffSPLabel;
 		private Label oxygenFillOnSPLabel;
 		private NumericUpDown oxygenInhibit2UpDown;
-		private NumericUpDown oxygenAlarmLeve2lUpDown;
+		private NumericUpDown oxygenAlarmLevel2UpDown;
 		private Label oxygenWeldInhibitLevelLabel2;
 		private Label label17;
 		private GroupBox oxygenGroupBox2;
@@ -195,7 +195,7 @@ namespace ZalroNo
 			// Oxygen
             if (oxygenModulePresent)
             {
-                SetNumericUpDown(oxygenAlarmLeve2lUpDown, this.envSettings.OxygenAlarmLevel2, 15.0);
+                SetNumericUpDown(oxygenAlarmLevel2UpDown, this.envSettings.OxygenAlarmLevel2, 15.0);
                 SetNumericUpDown(oxygenFillOnSPUpDown, this.envSettings.OxygenFillOnSP, 20.0);
                 SetNumericUpDown(oxygenFillOffSPUpDown, this.envSettings.OxygenFillOffSP, 25.0);
                 SetNumericUpDown(oxygenInhibit2UpDown, this.envSettings.OxygenWeldInhibit2, 0.0);
@@ -362,7 +362,7 @@ namespace ZalroNo
 				if (oxygenGroupBox2.Visible)
 				{
 					envSettings.OxygenWeldInhibitIgnore2 = ckbIgnoreO2WI2.Checked;
-					envSettings.OxygenAlarmLevel2 = (Double) oxygenAlarmLeve2lUpDown.Value;
+					envSettings.OxygenAlarmLevel2 = (Double) oxygenAlarmLevel2UpDown.Value;
 					if (isWelderPresent)
 					{
 						envSettings.OxygenWeldInhibit2 = (Double) oxygenInhibit2UpDown.Value;
@@ -467,7 +467,7 @@ namespace ZalroNo
             this.label13 = new System.Windows.Forms.Label();
             this.heliumOnSPLabel = new System.Windows.Forms.Label();
             this.oxygenInhibit2UpDown = new System.Windows.Forms.NumericUpDown();
-            this.oxygenAlarmLeve2lUpDown = new System.Windows.Forms.NumericUpDown();
+            this.oxygenAlarmLevel2UpDown = new System.Windows.Forms.NumericUpDown();
             this.oxygenWeldInhibitLevelLabel2 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.oxygenGroupBox2 = new System.Windows.Forms.GroupBox();
@@ -493,7 +493,7 @@ namespace ZalroNo
             ((System.ComponentModel.ISupportInitialize)(this.heliumFillOnSPUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.heliumAlarmLevelUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.oxygenInhibit2UpDown)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oxygenAlarmLeve2lUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.oxygenAlarmLevel2UpDown)).BeginInit();
             this.oxygenGroupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1196,26 +1196,26 @@ namespace ZalroNo
             0});
             this.oxygenInhibit2UpDown.ValueChanged += new System.EventHandler(this.oxygenInhibit2UpDown_ValueChanged);
             // 
-            // oxygenAlarmLeve2lUpDown
+            // oxygenAlarmLevel2UpDown
             // 
-            this.oxygenAlarmLeve2lUpDown.BackColor = System.Drawing.SystemColors.Info;
-            this.oxygenAlarmLeve2lUpDown.DecimalPlaces = 1;
-            this.oxygenAlarmLeve2lUpDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.oxygenAlarmLeve2lUpDown.Increment = new decimal(new int[] {
+            this.oxygenAlarmLevel2UpDown.BackColor = System.Drawing.SystemColors.Info;
+            this.oxygenAlarmLevel2UpDown.DecimalPlaces = 1;
+            this.oxygenAlarmLevel2UpDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.oxygenAlarmLevel2UpDown.Increment = new decimal(new int[] {
             1,
             0,
             0,
             65536});
-            this.oxygenAlarmLeve2lUpDown.Location = new System.Drawing.Point(170, 24);
-            this.oxygenAlarmLeve2lUpDown.Name = "oxygenAlarmLeve2lUpDown";
-            this.oxygenAlarmLeve2lUpDown.Size = new System.Drawing.Size(88, 21);
-            this.oxygenAlarmLeve2lUpDown.TabIndex = 11;
-            this.oxygenAlarmLeve2lUpDown.Value = new decimal(new int[] {
+            this.oxygenAlarmLevel2UpDown.Location = new System.Drawing.Point(170, 24);
+            this.oxygenAlarmLevel2UpDown.Name = "oxygenAlarmLevel2UpDown";
+            this.oxygenAlarmLevel2UpDown.Size = new System.Drawing.Size(88, 21);
+            this.oxygenAlarmLevel2UpDown.TabIndex = 11;
+            this.oxygenAlarmLevel2UpDown.Value = new decimal(new int[] {
             50,
             0,
             0,
             65536});
-            this.oxygenAlarmLeve2lUpDown.ValueChanged += new System.EventHandler(this.oxygenAlarmLeve2lUpDown_ValueChanged);
+            this.oxygenAlarmLevel2UpDown.ValueChanged += new System.EventHandler(this.oxygenAlarmLevel2UpDown_ValueChanged);
             // 
             // oxygenWeldInhibitLevelLabel2
             // 
@@ -1240,7 +1240,7 @@ namespace ZalroNo
             // 
             this.oxygenGroupBox2.Controls.Add(this.ckbIgnoreO2WI2);
             this.oxygenGroupBox2.Controls.Add(this.oxygenInhibit2UpDown);
-            this.oxygenGroupBox2.Controls.Add(this.oxygenAlarmLeve2lUpDown);
+            this.oxygenGroupBox2.Controls.Add(this.oxygenAlarmLevel2UpDown);
             this.oxygenGroupBox2.Controls.Add(this.oxygenWeldInhibitLevelLabel2);
             this.oxygenGroupBox2.Controls.Add(this.label17);
             this.oxygenGroupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
@@ -1306,7 +1306,7 @@ namespace ZalroNo
             ((System.ComponentModel.ISupportInitialize)(this.heliumFillOnSPUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.heliumAlarmLevelUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.oxygenInhibit2UpDown)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.oxygenAlarmLeve2lUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.oxygenAlarmLevel2UpDown)).EndInit();
             this.oxygenGroupBox2.ResumeLayout(false);
             this.oxygenGroupBox2.PerformLayout();
             this.ResumeLayout(false);
@@ -1413,7 +1413,7 @@ namespace ZalroNo
             oxygenFillOffSPUpDown.Minimum = oxygenFillOnSPUpDown.Value + Convert.ToDecimal(0.2);
         }
 
-        private void oxygenAlarmLeve2lUpDown_ValueChanged(object sender, System.EventArgs e)
+        private void oxygenAlarmLevel2UpDown_ValueChanged(object sender, System.EventArgs e)
         {
         }
 

@@ -724,7 +724,7 @@ namespace ZalroNo
 			}
 		}
 
-		private void editSegmentnButton_Click(object sender, System.EventArgs e)
+		private void editSegmentButton_Click(object sender, System.EventArgs e)
 		{
 			int temperatureRange = 0;
 			string sTemperatureRange = string.Empty;
@@ -1168,7 +1168,7 @@ namespace ZalroNo
 			this.editSegmentButton.Size = new System.Drawing.Size(64, 23);
 			this.editSegmentButton.TabIndex = 14;
 			this.editSegmentButton.Text = "Edit";
-			this.editSegmentButton.Click += new System.EventHandler(this.editSegmentnButton_Click);
+			this.editSegmentButton.Click += new System.EventHandler(this.editSegmentButton_Click);
 			// 
 			// addSegmentButton
 			// 

@@ -808,7 +808,7 @@ namespace ZalroNo
             this.oxygenPurgeWithinCB.Size = new System.Drawing.Size(160, 17);
             this.oxygenPurgeWithinCB.TabIndex = 46;
             this.oxygenPurgeWithinCB.Text = "Purge within";
-            this.oxygenPurgeWithinCB.CheckedChanged += new System.EventHandler(this.chkHEANAPRES_CheckedChanged);
+            this.oxygenPurgeWithinCB.CheckedChanged += new System.EventHandler(this.oxygenPurgeWithinCB_CheckedChanged);
             // 
             // oxygenInhibitUpDown
             // 
@@ -1393,7 +1393,7 @@ namespace ZalroNo
             heliumFillOnSPUpDown.Maximum = heliumFillOffSPUpDown.Value - Convert.ToDecimal(0.2);
         }
 
-        private void chkHEANAPRES_CheckedChanged(object sender, System.EventArgs e)
+        private void oxygenPurgeWithinCB_CheckedChanged(object sender, System.EventArgs e)
         {
             
         }

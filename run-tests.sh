@@ -6,8 +6,9 @@ dotnet build SM8000.sln -nologo -v q || exit 1
 log=$(mktemp)
 cd tests/bin/Debug/net48
 # A run whose runner died before its summary (a crash of the Mono runtime itself) is run once more.
+# Mono's file dialogs open in the desktop folder and save nothing where it is missing, so it is pointed at /tmp.
 for attempt in 1 2; do
-    setsid unshare -n sh -c 'ip link set lo up; MONO_IOMAP=all MONO_REGISTRY_PATH=$0 xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -noshadow' "$PWD/../../../../004_SELLALIX/registry" > "$log" 2>&1 &
+    setsid unshare -n sh -c 'ip link set lo up; XDG_DESKTOP_DIR=/tmp MONO_IOMAP=all MONO_REGISTRY_PATH=$0 xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -noshadow' "$PWD/../../../../004_SELLALIX/registry" > "$log" 2>&1 &
     runner=$!
     # Threads of the code under test (the TCP client's callbacks, controller threads) may keep the runner alive after
     # its summary, so the runner is stopped once the summary is out.

@@ -121,6 +121,7 @@ namespace ZalroNo
 					if (this.pumpDownSchedulesListBox.Items.IndexOf(dialog.ScheduleName) != -1)
 					{
 						MessageBox.Show(String.Format("Schedule '{0}' already exists.  Please use a different name.", dialog.ScheduleName), "SM8000");
+						dialog.Dispose();
 						return;
 					}
 
@@ -140,6 +141,7 @@ namespace ZalroNo
 					
 					UpdatePumpDownDisplay();
 				}
+				dialog.Dispose();
 			}
 			catch (Exception exc)
 			{
@@ -625,6 +627,7 @@ namespace ZalroNo
 					if (this.ovenSchedulesListBox.Items.IndexOf(dialog.ScheduleName) != -1)
 					{
 						MessageBox.Show(String.Format("Schedule '{0}' already exists.  Please use a different name.", dialog.ScheduleName), "AX5000");
+						dialog.Dispose();
 						return;
 					}
 
@@ -648,6 +651,7 @@ namespace ZalroNo
 
 					UpdateOvenDisplay();
 				}
+				dialog.Dispose();
 			}
 			catch (Exception exc)
 			{
@@ -717,6 +721,7 @@ namespace ZalroNo
 						saveOvenXmlFile();
 					}
 				}
+				dialog.Dispose();
 			}
 			catch (Exception exc)
 			{
@@ -774,6 +779,7 @@ namespace ZalroNo
 					this.segmentListView.Items.Insert(dialog.SegIndex - 1, item);
 					copyFromListViewToOvenSchedule();
 				}
+				dialog.Dispose();
 			}
 			catch (Exception exc)
 			{
@@ -1816,9 +1822,11 @@ namespace ZalroNo
 					if (resultDialog == DialogResult.OK)
 					{
 						scheduleName = dialog.ScheduleName;
+						dialog.Dispose();
 					}
 					else
 					{
+						dialog.Dispose();
 						return;
 					}
 				}
@@ -1869,9 +1877,11 @@ namespace ZalroNo
 			if (saveAsResult == DialogResult.OK)
 			{
 				scheduleName = saveAsDialog.ScheduleName;
+				saveAsDialog.Dispose();
 			}
 			else
 			{
+				saveAsDialog.Dispose();
 				return;
 			}
 
@@ -1882,9 +1892,11 @@ namespace ZalroNo
 				if (result == DialogResult.OK)
 				{
 					scheduleName = dialog.ScheduleName;
+					dialog.Dispose();
 				}
 				else
 				{
+					dialog.Dispose();
 					return;
 				}
 			}
@@ -2062,6 +2074,7 @@ namespace ZalroNo
 			}
 			ScheduleReportViewForm viewerForm = new ScheduleReportViewForm(this.scheduleRptDS, scheduleRow.OvenType);
 			viewerForm.ShowDialog();
+			viewerForm.Dispose();
 		}
 		#endregion		
 		private void chkBatchLog_CheckedChanged(object sender, System.EventArgs e)

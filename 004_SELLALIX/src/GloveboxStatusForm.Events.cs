@@ -911,6 +911,7 @@ namespace SELLALIX
                 // keeps the earlier time.
                 dtProdMoistureStartTime = DateTime.Now;
             }
+            moistureInfoForm.Dispose();
         }
     }
 }

@@ -69,6 +69,7 @@ namespace SELLALIX
                 // stops.
                 _MoistureLogger = null;
             }
+            moistureInfoForm.Dispose();
         }
 
         #region Button Click handlers
@@ -727,16 +728,19 @@ namespace SELLALIX
                         switch (oven.ovenName) {
                             case OvenRegion.OvenName.left:  
                                 if (this.rightOven.isBatchIDExists(runInfo.BatchID) || this.rear1Oven.isBatchIDExists(runInfo.BatchID)){
+                                    runInfo.Dispose();
                                     return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
                             case OvenRegion.OvenName.right:
                                 if (this.leftOven.isBatchIDExists(runInfo.BatchID) || this.rear1Oven.isBatchIDExists(runInfo.BatchID)) {
+                                    runInfo.Dispose();
                                     return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
                             case OvenRegion.OvenName.rear1:
                                 if (this.leftOven.isBatchIDExists(runInfo.BatchID) || this.rightOven.isBatchIDExists(runInfo.BatchID)) {
+                                    runInfo.Dispose();
                                     return GloveboxErrors.BatchIDExists;
                                 }
                                 break;
@@ -744,6 +748,7 @@ namespace SELLALIX
 
                         oven.ovenStatus.BatchID = runInfo.BatchID;
                         oven.ovenStatus.Operator = runInfo.Operator;
+                        runInfo.Dispose();
 
                         // The logger and batch timer start only after the ID is accepted, so a
                         // rejected ID opens no log.
@@ -752,6 +757,7 @@ namespace SELLALIX
                         oven.ovenBatchTimer.Start();
                     }
                     else {
+                        runInfo.Dispose();
                         return GloveboxErrors.StartOvenCancel;
                     }
                 }

@@ -609,6 +609,7 @@ namespace SELLALIX
                     ZalroNo.EnvironmentSettings settings = ZalroNo.EnvironmentSettings.Deserialize(sPath);
                     ZalroNo.EnvironmentSettingsForm dialog = new ZalroNo.EnvironmentSettingsForm(settings, nRet);
                     DialogResult result = dialog.ShowDialog();
+                    dialog.Dispose();
                     if (result == DialogResult.OK)
                     {
                         // Settings are read from disk on each open and written back only when the
@@ -987,6 +988,7 @@ namespace SELLALIX
         {
             AboutForm dlg = new AboutForm();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         //---------------------------------------------------------------------
@@ -1002,6 +1004,7 @@ namespace SELLALIX
                     BatchReportsForm batchMonitorForm = new BatchReportsForm();
                     batchMonitorForm.StartPosition = FormStartPosition.CenterScreen;
                     batchMonitorForm.ShowDialog();
+                    batchMonitorForm.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -1026,6 +1029,7 @@ namespace SELLALIX
                     BatchLogIntervalForm batchLogIntervalForm = new BatchLogIntervalForm();
                     batchLogIntervalForm.StartPosition = FormStartPosition.CenterScreen;
                     batchLogIntervalForm.ShowDialog();
+                    batchLogIntervalForm.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -1076,6 +1080,7 @@ namespace SELLALIX
                                                                                                                                                     OvenRegion.ovens[1].nameStr,
                                                                                                                                                     OvenRegion.ovens[2].nameStr);
                 environmentCalibrationForm.ShowDialog();
+                environmentCalibrationForm.Dispose();
             }
             else
             {

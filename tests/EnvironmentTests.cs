@@ -33,6 +33,7 @@ namespace Tests
                         FormDriver.Click(dialog, "okButton_Click");
                     }));
                     Assert.Empty(closer.Texts);
+                    Assert.True(closer.Answered[0].IsDisposed);
                 }
 
                 EnvironmentSettings saved = EnvironmentSettings.Deserialize(path);

@@ -117,6 +117,9 @@ namespace Tests
                         FormDriver.Click(viewer, "closeButton_Click");
                     }));
                     Assert.Empty(closer.Texts);
+                    // The program's dialogs are disposed once read, not left to the finalizer thread, where Mono's
+                    // Form.Dispose ends the process.
+                    Assert.All(closer.Answered.FindAll(dialog => dialog.GetType().Namespace == "ZalroNo"), dialog => Assert.True(dialog.IsDisposed));
                 }
 
                 string[] expected = { "1;120,130,140,150;1.5;Vacuum;0.5", "2;200,200,200,200;2;Backfill;0" };
